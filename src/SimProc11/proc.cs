@@ -300,8 +300,6 @@ public partial class proc : System.Windows.Forms.Form {
   private Label label31;
   private Label label33;
   private Label label32;
-	private int[] ram;
-	private int ramAddr;
 	private PictureBox arBufArrPicture;
 	private PictureBox pictureBox3;
 	private PictureBox oBusActPicture;
@@ -608,8 +606,6 @@ public partial class proc : System.Windows.Forms.Form {
 			DisplayState();
 		
 	}
-	
-	private String last_state_load;
 	
 	private void reloadButton_Click(object sender, EventArgs e) {
 		String path = last_state_load;

@@ -524,6 +524,11 @@ namespace SimProc11
 
 		}
 
+		private void decoderButton_Click(object sender, EventArgs e)
+		{// show the decoder window
+			new Decoder().Show();
+		}
+
         private void s1regLBpicture_DoubleClick_1(object sender, MouseEventArgs e)
         {
 			s1regLBpicture_DoubleClick(sender, e);
