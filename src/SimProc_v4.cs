@@ -682,7 +682,6 @@ namespace SimProc11
                 if (s6 == 1)
                 {
                     globState.areaList[ramA].area[globState.ar - globState.areaList[ramA].address] = globState.dr;
-                    ram[globState.ar - ramAddr] = globState.dr;
                 }
                 else
                 {
