@@ -1685,7 +1685,7 @@ namespace SimProc11
             // drArrPicture
             // 
             this.drArrPicture.BackColor = System.Drawing.Color.Transparent;
-            this.drArrPicture.Location = new System.Drawing.Point(637, 196);
+            this.drArrPicture.Location = new System.Drawing.Point(611, 196);
             this.drArrPicture.Name = "drArrPicture";
             this.drArrPicture.Size = new System.Drawing.Size(10, 6);
             this.drArrPicture.TabIndex = 75;
@@ -1693,7 +1693,7 @@ namespace SimProc11
             // drLlinePicture
             // 
             this.drLlinePicture.BackColor = System.Drawing.Color.Blue;
-            this.drLlinePicture.Location = new System.Drawing.Point(580, 202);
+            this.drLlinePicture.Location = new System.Drawing.Point(566, 202);
             this.drLlinePicture.Name = "drLlinePicture";
             this.drLlinePicture.Size = new System.Drawing.Size(4, 40);
             this.drLlinePicture.TabIndex = 76;
@@ -1702,7 +1702,7 @@ namespace SimProc11
             // drRlinePicture
             // 
             this.drRlinePicture.BackColor = System.Drawing.Color.Blue;
-            this.drRlinePicture.Location = new System.Drawing.Point(610, 202);
+            this.drRlinePicture.Location = new System.Drawing.Point(590, 202);
             this.drRlinePicture.Name = "drRlinePicture";
             this.drRlinePicture.Size = new System.Drawing.Size(4, 90);
             this.drRlinePicture.TabIndex = 77;
@@ -1711,7 +1711,7 @@ namespace SimProc11
             // drLinePicture
             // 
             this.drLinePicture.BackColor = System.Drawing.Color.ForestGreen;
-            this.drLinePicture.Location = new System.Drawing.Point(640, 202);
+            this.drLinePicture.Location = new System.Drawing.Point(614, 202);
             this.drLinePicture.Name = "drLinePicture";
             this.drLinePicture.Size = new System.Drawing.Size(4, 238);
             this.drLinePicture.TabIndex = 78;
@@ -1720,7 +1720,7 @@ namespace SimProc11
             // drLarrPicture
             // 
             this.drLarrPicture.BackColor = System.Drawing.Color.Transparent;
-            this.drLarrPicture.Location = new System.Drawing.Point(577, 196);
+            this.drLarrPicture.Location = new System.Drawing.Point(563, 196);
             this.drLarrPicture.Name = "drLarrPicture";
             this.drLarrPicture.Size = new System.Drawing.Size(10, 6);
             this.drLarrPicture.TabIndex = 79;
@@ -1728,7 +1728,7 @@ namespace SimProc11
             // drRarrPicture
             // 
             this.drRarrPicture.BackColor = System.Drawing.Color.Transparent;
-            this.drRarrPicture.Location = new System.Drawing.Point(607, 196);
+            this.drRarrPicture.Location = new System.Drawing.Point(587, 196);
             this.drRarrPicture.Name = "drRarrPicture";
             this.drRarrPicture.Size = new System.Drawing.Size(10, 6);
             this.drRarrPicture.TabIndex = 80;
