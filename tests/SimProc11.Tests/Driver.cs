@@ -59,16 +59,27 @@ namespace SimProc11.Tests
             if (combo == "s5comboBox") Click(o, "s5comboBox_SelectionChangeCommitted");
         }
 
-        // runs an action that shows a message box; closes it and returns its caption
-        public static string Warning(Action act)
+        // runs an action as the user answers it: each file dialog gets the next path and is accepted, each
+        // message box is closed; returns the caption of the first message box, or null
+        public static string Warning(Action act, params string[] paths)
         {
             string caption = null;
+            int next = 0;
             Timer t = new Timer();
             t.Interval = 200;
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) { caption = f.Text; f.Close(); }
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        caption = caption ?? f.Text;
+                        f.Close();
+                    }
+                    else if (f.GetType().Name == "DialogForm" && next < paths.Length)
+                    {
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = paths[next++];
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
             };
             t.Start();
             try { act(); } finally { t.Stop(); t.Dispose(); }

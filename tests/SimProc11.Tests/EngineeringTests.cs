@@ -8,14 +8,14 @@ namespace SimProc11.Tests
     // jobs 2-6 and 10: set signals, edit machine data, RAM areas, step, undo, IR split
     public class EngineeringTests
     {
-        static void Value(proc p, string open, decimal v, int row = -1)
+        internal static void Value(proc p, string open, decimal v, int row = -1)
         {
             if (row >= 0) Driver.Cell(p, open, 1, row); else Driver.Click(p, open);
             Driver.Get<NumericUpDown>(p, "newValueUpDown").Value = v;
             Driver.Click(p, "newValueAccButton_Click");
         }
 
-        static void Reg(proc p, int r, int v)
+        internal static void Reg(proc p, int r, int v)
         {
             Driver.Cell(p, "regDataGrid_CellClick", 0, r);
             Driver.Get<NumericUpDown>(p, "newValueUpDown").Value = v;
@@ -23,15 +23,15 @@ namespace SimProc11.Tests
         }
 
         // a field set through its column of the instruction grid and its pop-up list
-        static void Field(proc p, int col, string combo, int value)
+        internal static void Field(proc p, int col, string combo, int value)
         {
             Driver.Cell(p, "instrDataGrid_CellClick", col);
             Driver.Pick(p, combo, value);
         }
 
-        static string Text(proc p, string label) { return Driver.Get<Label>(p, label).Text; }
-        static State St(proc p) { return Driver.Get<State>(p, "globState"); }
-        static proc.instruct Instr(proc p) { return Driver.Get<proc.instruct>(p, "i_instruction"); }
+        internal static string Text(proc p, string label) { return Driver.Get<Label>(p, label).Text; }
+        internal static State St(proc p) { return Driver.Get<State>(p, "globState"); }
+        internal static proc.instruct Instr(proc p) { return Driver.Get<proc.instruct>(p, "i_instruction"); }
 
         static void AddRegisters(proc p)
         {
@@ -204,7 +204,7 @@ namespace SimProc11.Tests
             }
         }
 
-        static void Step(proc p) { Driver.Click(p, "step_Click"); }
+        internal static void Step(proc p) { Driver.Click(p, "step_Click"); }
 
         [Fact]
         public void StepExecutesOneMicroinstruction()
@@ -266,7 +266,7 @@ namespace SimProc11.Tests
         }
 
         // a microprogram set as the editor and the file loader set it, then run from address 0000
-        static void Program(proc p, params Action<proc.instruct>[] rows)
+        internal static void Program(proc p, params Action<proc.instruct>[] rows)
         {
             var i_microprog = new List<proc.instruct>();
             var b_microprog = new List<long>();
@@ -283,12 +283,12 @@ namespace SimProc11.Tests
             Driver.Click(p, "resetButton_Click");
         }
 
-        static Action<proc.instruct> Jump(int kind, int cond, int addr)
+        internal static Action<proc.instruct> Jump(int kind, int cond, int addr)
         {
             return i => { i.fields[proc.jmp_nr].fix_value = kind; i.fields[proc.cond_nr].fix_value = cond; i.fields[proc.addr_nr].fix_value = addr; };
         }
 
-        static int Curr(proc p) { return Driver.Get<int>(p, "currInstr"); }
+        internal static int Curr(proc p) { return Driver.Get<int>(p, "currInstr"); }
 
         [Fact]
         public void MicroprogramFollowsJumps()

@@ -13,8 +13,6 @@ namespace SimProc11
 		public static void XmlLoadMprog(string path, ref List<instruct> i_microprog,
 									ref List<long> b_microprog)
 		{
-			b_microprog = new List<long>();
-			i_microprog = new List<instruct>();
 			XmlDocument xdoc = new XmlDocument();
 			xdoc.XmlResolver = null;
 
@@ -29,6 +27,8 @@ namespace SimProc11
 							MessageBoxDefaultButton.Button1);
 				return;
 			}
+			b_microprog = new List<long>();
+			i_microprog = new List<instruct>();
 			// Get all instructions in microprogram
 			XmlNodeList instr_list = xdoc.SelectNodes(
 				"microprogram/instruction_list/instruction"
@@ -149,7 +149,7 @@ namespace SimProc11
 			if (rez != DialogResult.OK) return;
 			// load file
 			path = loadDialog.FileName;
-			state_path=Path.GetDirectoryName(path) + "\\s_" + Path.GetFileName(path);
+			state_path=Path.Combine(Path.GetDirectoryName(path), "s_" + Path.GetFileName(path));
 			if (!File.Exists(path))
 			{
 				System.Windows.Forms.MessageBox.Show("No such file !", path,
@@ -182,7 +182,7 @@ namespace SimProc11
 					globState.areaList = new List<ramArea>();
 					XmlLoadRAM(state_path);
 					DisplayRam();
-					last_state_load = path;
+					last_state_load = state_path;
 					undoButton.Enabled = false;
 					undoButton.BackgroundImage = undoGrayPicture.Image;
 					iniState = globState.Clone();
@@ -320,7 +320,7 @@ namespace SimProc11
 			if (rez != DialogResult.OK) return;
 			// get file name
 			string path = xsaveDialog.FileName;
-			string state_path = Path.GetDirectoryName(path) + "\\s_" + Path.GetFileName(path);
+			string state_path = Path.Combine(Path.GetDirectoryName(path), "s_" + Path.GetFileName(path));
 
 			saveMprog(path, mprog_name, i_microprog);
 			saveState(state_path);
