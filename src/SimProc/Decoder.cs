@@ -65,6 +65,7 @@ namespace SimProc11
             // 
             // phaseDataGrid
             // 
+            this.phaseDataGrid.AllowUserToAddRows = false;
             this.phaseDataGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.phaseDataGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ph,

@@ -85,5 +85,24 @@ namespace SimProc11.Tests
             try { act(); } finally { t.Stop(); t.Dispose(); }
             return caption;
         }
+
+        // runs an action that shows a modal form of type T; while it is open, inside runs on it
+        public static void Modal<T>(Action act, Action<T> inside) where T : Form
+        {
+            Exception error = null;
+            Timer t = new Timer();
+            t.Interval = 200;
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null) return;
+                t.Stop();
+                try { inside(f); }
+                catch (Exception x) { error = x; f.Close(); }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            if (error != null) throw error;
+        }
     }
 }

@@ -168,6 +168,7 @@ namespace SimProc11
             // 
             // seqDataGrid
             // 
+            this.seqDataGrid.AllowUserToAddRows = false;
             this.seqDataGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.seqDataGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.iAddr,
@@ -198,6 +199,7 @@ namespace SimProc11
             this.seqDataGrid.Location = new System.Drawing.Point(12, 12);
             this.seqDataGrid.Name = "seqDataGrid";
             this.seqDataGrid.ReadOnly = true;
+            this.seqDataGrid.RowCount = 1;
             this.seqDataGrid.Size = new System.Drawing.Size(1152, 256);
             this.seqDataGrid.TabIndex = 0;
             this.seqDataGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.seqDataGrid_CellClick);

@@ -39,7 +39,7 @@ namespace SimProc11
         private long setField(long instr, int nr, int len, int val)
         {
             instr &= ~(proc.ones[len] << proc.sXpos[nr]);
-            instr = val << proc.sXpos[nr] | instr;
+            instr = (long)val << proc.sXpos[nr] | instr;
             return instr;
         }
         private void NotVisible()
