@@ -62,6 +62,15 @@ namespace SimProc11.Tests
                 Assert.Equal("#FFFE", Text(p, "obVlabel"));
                 Assert.Equal("0010", Text(p, "condLabel"));
                 Assert.Equal("1", Driver.Get<DataGridView>(p, "condDataGrid").Rows[0].Cells[2].Value);
+
+                Field(p, 21, "jmpComboBox", 2);
+                Field(p, 23, "condComboBox", 5);
+                Field(p, 24, "addrComboBox", 15);
+                DataGridViewRow row = Driver.Get<DataGridView>(p, "instrDataGrid").Rows[0];
+                Assert.Equal(new object[] { "10 - ~cond", "101 - new V", "1111 - stop" }, new[] { row.Cells[21].Value, row.Cells[23].Value, row.Cells[24].Value });
+                long image = 1 | 2 << 3 | 9 << 7 | 2L << 27 | 5L << 29 | 15L << 32;
+                Assert.Equal(image, Driver.Get<long>(p, "b_instruction"));
+                Assert.Equal(image, Instr(p).Store_long());
             }
         }
 
