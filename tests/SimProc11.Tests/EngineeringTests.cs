@@ -15,12 +15,7 @@ namespace SimProc11.Tests
             Driver.Click(p, "newValueAccButton_Click");
         }
 
-        internal static void Reg(proc p, int r, int v)
-        {
-            Driver.Cell(p, "regDataGrid_CellClick", 0, r);
-            Driver.Get<NumericUpDown>(p, "newValueUpDown").Value = v;
-            Driver.Click(p, "newValueAccButton_Click");
-        }
+        internal static void Reg(proc p, int r, int v) { Value(p, "regDataGrid_CellClick", v, r); }
 
         // a field set through its column of the instruction grid and its pop-up list
         internal static void Field(proc p, int col, string combo, int value)
