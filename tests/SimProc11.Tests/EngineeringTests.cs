@@ -294,6 +294,8 @@ namespace SimProc11.Tests
 
         internal static int Curr(proc p) { return Driver.Get<int>(p, "currInstr"); }
 
+        internal static List<proc.instruct> Microprog(proc p) { return Driver.Get<List<proc.instruct>>(p, "i_microprog"); }
+
         [Fact]
         public void MicroprogramFollowsJumps()
         {

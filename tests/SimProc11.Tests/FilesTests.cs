@@ -32,8 +32,6 @@ namespace SimProc11.Tests
             i.fields[proc.s1wbnr].fix_value = 1;
         };
 
-        static List<proc.instruct> Microprog(proc p) { return Driver.Get<List<proc.instruct>>(p, "i_microprog"); }
-
         [Fact]
         public void MicroprogramIsSavedAndLoadedBack()
         {
