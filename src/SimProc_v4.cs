@@ -70,7 +70,7 @@ namespace SimProc11
             sArg = i_instruction.fields[arg_nr].fix_value;
             temp >>= 4;
             if (i_instruction.fields[cond_nr].fix) sCond = i_instruction.fields[cond_nr].fix_value;
-            else sCond = (int)(temp & ones[cond_nr]);
+            else sCond = (int)(temp & ones[3]);
             temp >>= 3;
             sAddr = i_instruction.fields[addr_nr].fix_value;
             temp >>= 4;
