@@ -36,7 +36,7 @@ namespace SimProc11
         private DataGridViewTextBoxColumn ob;
         private DataGridViewTextBoxColumn s6F;
         private DataGridViewTextBoxColumn mem;
-        private DataGridViewTextBoxColumn s5wb;
+        private DataGridViewTextBoxColumn s6wb;
         private DataGridViewTextBoxColumn ar;
         private DataGridViewTextBoxColumn ir;
         private DataGridViewTextBoxColumn latchCVNZ;
@@ -148,7 +148,7 @@ namespace SimProc11
             this.ob = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.s6F = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.mem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.s5wb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.s6wb = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ar = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ir = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.latchCVNZ = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -187,7 +187,7 @@ namespace SimProc11
             this.ob,
             this.s6F,
             this.mem,
-            this.s5wb,
+            this.s6wb,
             this.ar,
             this.ir,
             this.latchCVNZ,
@@ -854,13 +854,13 @@ namespace SimProc11
             this.mem.ReadOnly = true;
             this.mem.Width = 60;
             // 
-            // s5wb
+            // s6wb
             // 
-            this.s5wb.Frozen = true;
-            this.s5wb.HeaderText = "s6-Mwb";
-            this.s5wb.Name = "s5wb";
-            this.s5wb.ReadOnly = true;
-            this.s5wb.Width = 45;
+            this.s6wb.Frozen = true;
+            this.s6wb.HeaderText = "s6-Mwb";
+            this.s6wb.Name = "s6wb";
+            this.s6wb.ReadOnly = true;
+            this.s6wb.Width = 45;
             // 
             // ar
             // 

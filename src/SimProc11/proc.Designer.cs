@@ -248,7 +248,7 @@ namespace SimProc11
             this.replaceButton = new System.Windows.Forms.Button();
             this.appendButton = new System.Windows.Forms.Button();
             this.load_stateButton = new System.Windows.Forms.Button();
-            this.save_sateButton = new System.Windows.Forms.Button();
+            this.save_stateButton = new System.Windows.Forms.Button();
             this.reset_stateButton = new System.Windows.Forms.Button();
             this.stateOpenButton = new System.Windows.Forms.Button();
             this.stateReloadButton = new System.Windows.Forms.Button();
@@ -2519,7 +2519,7 @@ namespace SimProc11
             this.saveButton.TabIndex = 109;
             this.saveButton.Text = "save microprog.";
             this.saveButton.UseVisualStyleBackColor = true;
-            this.saveButton.Click += new System.EventHandler(this.saveButton_Click_1);
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
             // clearButton
             // 
@@ -2529,7 +2529,7 @@ namespace SimProc11
             this.clearButton.TabIndex = 110;
             this.clearButton.Text = "clear microprog.";
             this.clearButton.UseVisualStyleBackColor = true;
-            this.clearButton.Click += new System.EventHandler(this.clearButton_Click_1);
+            this.clearButton.Click += new System.EventHandler(this.clearButton_Click);
             // 
             // editButton
             // 
@@ -2581,15 +2581,15 @@ namespace SimProc11
             this.load_stateButton.UseVisualStyleBackColor = true;
             this.load_stateButton.Click += new System.EventHandler(this.load_stateButton_Click);
             // 
-            // save_sateButton
+            // save_stateButton
             // 
-            this.save_sateButton.Location = new System.Drawing.Point(114, 618);
-            this.save_sateButton.Name = "save_sateButton";
-            this.save_sateButton.Size = new System.Drawing.Size(100, 28);
-            this.save_sateButton.TabIndex = 116;
-            this.save_sateButton.Text = "save prog.+state";
-            this.save_sateButton.UseVisualStyleBackColor = true;
-            this.save_sateButton.Click += new System.EventHandler(this.save_sateButton_Click);
+            this.save_stateButton.Location = new System.Drawing.Point(114, 618);
+            this.save_stateButton.Name = "save_stateButton";
+            this.save_stateButton.Size = new System.Drawing.Size(100, 28);
+            this.save_stateButton.TabIndex = 116;
+            this.save_stateButton.Text = "save prog.+state";
+            this.save_stateButton.UseVisualStyleBackColor = true;
+            this.save_stateButton.Click += new System.EventHandler(this.save_stateButton_Click);
             // 
             // reset_stateButton
             // 
@@ -2599,7 +2599,7 @@ namespace SimProc11
             this.reset_stateButton.TabIndex = 117;
             this.reset_stateButton.Text = "reset state";
             this.reset_stateButton.UseVisualStyleBackColor = true;
-            this.reset_stateButton.Click += new System.EventHandler(this.eset_stateButton_Click);
+            this.reset_stateButton.Click += new System.EventHandler(this.reset_stateButton_Click);
             // 
             // stateOpenButton
             // 
@@ -2609,7 +2609,7 @@ namespace SimProc11
             this.stateOpenButton.TabIndex = 118;
             this.stateOpenButton.Text = "open state";
             this.stateOpenButton.UseVisualStyleBackColor = true;
-            this.stateOpenButton.Click += new System.EventHandler(this.openButton_Click);
+            this.stateOpenButton.Click += new System.EventHandler(this.stateOpenButton_Click);
             // 
             // stateReloadButton
             // 
@@ -2619,7 +2619,7 @@ namespace SimProc11
             this.stateReloadButton.TabIndex = 119;
             this.stateReloadButton.Text = "reload state";
             this.stateReloadButton.UseVisualStyleBackColor = true;
-            this.stateReloadButton.Click += new System.EventHandler(this.reloadButton_Click);
+            this.stateReloadButton.Click += new System.EventHandler(this.stateReloadButton_Click);
             // 
             // stateSaveButton
             // 
@@ -2629,7 +2629,7 @@ namespace SimProc11
             this.stateSaveButton.TabIndex = 120;
             this.stateSaveButton.Text = "save state";
             this.stateSaveButton.UseVisualStyleBackColor = true;
-            this.stateSaveButton.Click += new System.EventHandler(this.saveButton_Click);
+            this.stateSaveButton.Click += new System.EventHandler(this.stateSaveButton_Click);
             // 
             // stateClearButton
             // 
@@ -2639,7 +2639,7 @@ namespace SimProc11
             this.stateClearButton.TabIndex = 121;
             this.stateClearButton.Text = "clear state";
             this.stateClearButton.UseVisualStyleBackColor = true;
-            this.stateClearButton.Click += new System.EventHandler(this.clearButton_Click);
+            this.stateClearButton.Click += new System.EventHandler(this.stateClearButton_Click);
             // 
             // addAreaButton
             // 
@@ -2702,7 +2702,7 @@ namespace SimProc11
             this.Controls.Add(this.replaceButton);
             this.Controls.Add(this.appendButton);
             this.Controls.Add(this.load_stateButton);
-            this.Controls.Add(this.save_sateButton);
+            this.Controls.Add(this.save_stateButton);
             this.Controls.Add(this.reset_stateButton);
             this.Controls.Add(this.stateOpenButton);
             this.Controls.Add(this.stateReloadButton);

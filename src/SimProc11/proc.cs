@@ -348,7 +348,7 @@ public partial class proc : System.Windows.Forms.Form {
   private Label label41;
   private Button load_stateButton;
   private Label condLabel;
-  private Button save_sateButton;
+  private Button save_stateButton;
   private Button saveButton;
   private Button reset_stateButton;
   private Button clearButton;
@@ -563,7 +563,7 @@ public partial class proc : System.Windows.Forms.Form {
 		
 	}
 	
-	private void openButton_Click(object sender, EventArgs e) {
+	private void stateOpenButton_Click(object sender, EventArgs e) {
 		OpenFileDialog openFileDialog		= new OpenFileDialog();
 		
 		openFileDialog.AutoUpgradeEnabled		= true;
@@ -607,7 +607,7 @@ public partial class proc : System.Windows.Forms.Form {
 		
 	}
 	
-	private void reloadButton_Click(object sender, EventArgs e) {
+	private void stateReloadButton_Click(object sender, EventArgs e) {
 		String path = last_state_load;
 		
 		if (	!File.Exists(path)	) {
@@ -649,7 +649,7 @@ public partial class proc : System.Windows.Forms.Form {
 	
 	}
 	
-	private void clearButton_Click(object sender, EventArgs e) {
+	private void stateClearButton_Click(object sender, EventArgs e) {
 	    ramDataGrid.Rows.Clear();
 	    areaDataGrid.Rows.Clear();
 	    

@@ -100,10 +100,10 @@ namespace SimProc11
 
             //Instruction register und Anzeige des Sign-Extension Feldes
             arg = i_instruction.fields[arg_nr].fix_value;
-            int lsh = globState.ir;
-            int rrr = 0;
+            int opcode = globState.ir;
+            int argument = 0;
             if (arg == 0)
-            { rrr = 0; }
+            { argument = 0; }
             else
             {
                 int mask = 0;
@@ -111,15 +111,15 @@ namespace SimProc11
                 {
                     mask = (mask << 1) | 1;
                 }
-                rrr = globState.ir & mask;
-                if (arg > 0) lsh = lsh >> arg;
+                argument = globState.ir & mask;
+                if (arg > 0) opcode = opcode >> arg;
             }
-            irArg = rrr;
+            irArg = argument;
             if ((arg > 0) && ((irArg >> (arg - 1)) == 1))
             {
                 irArg = irArg | ((0xffff << arg) & 0xffff);
             }
-            irInstr = lsh;
+            irInstr = opcode;
             signExtVlabel.Text = "#" + irArg.ToString("X4");
 
             //Rechte ALU-Eingabe - rb holt sich die Werte des generierten Signals für den Schalter am Microprocessor
@@ -613,7 +613,7 @@ namespace SimProc11
 
 		}
 
-		private void TransparetBackground(Control C)
+		private void TransparentBackground(Control C)
 		{
 			C.Visible = false;
 			C.Refresh();

@@ -734,7 +734,7 @@ namespace SimProc11
             }
         }
 
-        private void saveButton_Click(object sender, System.EventArgs e)
+        private void stateSaveButton_Click(object sender, System.EventArgs e)
         {
             SaveFileDialog dlg = new SaveFileDialog();
 

@@ -144,8 +144,8 @@ namespace SimProc11
             regDataGrid.ClearSelection();
 
             s3rbPicture.BackColor = System.Drawing.Color.Transparent;
-            TransparetBackground(s1regRBlabel);
-            TransparetBackground(s0regRBlabel);
+            TransparentBackground(s1regRBlabel);
+            TransparentBackground(s0regRBlabel);
 
             // Initialisierung für die Anzeige des Microprogramms für die Zustandsübergänge
             // mit i wird die Instruktion und f das Feld einen Bereich bzw mögliche auswahl von bits, 

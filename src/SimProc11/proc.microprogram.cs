@@ -218,7 +218,7 @@ namespace SimProc11
 			}
 		}
 
-		private void eset_stateButton_Click(object sender, EventArgs e)
+		private void reset_stateButton_Click(object sender, EventArgs e)
 		{// set machine state and microprogram into engineering mode
 			if (i_microprog.Count > 0 && iniState != null)
 			{
@@ -303,7 +303,7 @@ namespace SimProc11
 			// save microprogram to file
 			xdoc.Save(path);
 		}
-		private void save_sateButton_Click(object sender, EventArgs e)
+		private void save_stateButton_Click(object sender, EventArgs e)
 		{// save microprogram and machine state
 			SaveFileDialog xsaveDialog = new SaveFileDialog();
 			xsaveDialog.AutoUpgradeEnabled = true;
@@ -326,7 +326,7 @@ namespace SimProc11
 			saveState(state_path);
 		}
 
-		private void saveButton_Click_1(object sender, EventArgs e)
+		private void saveButton_Click(object sender, EventArgs e)
 		{// save only microprogram
 			SaveFileDialog xsaveDialog = new SaveFileDialog();
 			xsaveDialog.AutoUpgradeEnabled = true;
@@ -553,7 +553,7 @@ namespace SimProc11
 			}
 		}
 
-        private void clearButton_Click_1(object sender, EventArgs e)
+        private void clearButton_Click(object sender, EventArgs e)
         {// clear all microprogram memory
 			base_instruction = i_instruction.Clone();
 			prog_instruction = 0x0000;

@@ -39,7 +39,7 @@ namespace SimProc11.Tests
             using (proc p = Driver.Open())
             {
                 Program(p, addR1, Jump(3, 0, 0));
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "saveButton_Click_1"), file));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "saveButton_Click"), file));
             }
             Assert.Contains("<comment>ALU operation</comment>", File.ReadAllText(file));
             using (proc p = Driver.Open())
@@ -101,19 +101,19 @@ namespace SimProc11.Tests
             using (proc p = Driver.Open())
             {
                 FillState(p);
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "saveButton_Click"), file));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "stateSaveButton_Click"), file));
             }
             using (proc p = Driver.Open())
             {
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "openButton_Click"), file));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "stateOpenButton_Click"), file));
                 AssertState(p);
 
                 Reg(p, 3, 0);
                 St(p).areaList[0].area[3] = 0;
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "reloadButton_Click")));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "stateReloadButton_Click")));
                 AssertState(p);
 
-                Driver.Click(p, "clearButton_Click");
+                Driver.Click(p, "stateClearButton_Click");
                 State s = St(p);
                 Assert.Equal(new[] { 0, 0, 0 }, new[] { s.reg[3], s.ir, s.condCVNZ });
                 Assert.Single(s.areaList);
@@ -121,7 +121,7 @@ namespace SimProc11.Tests
 
                 string other = PathOf("other.xml");
                 File.WriteAllText(other, "<microprogram/>");
-                Assert.Equal(other, Driver.Warning(() => Driver.Click(p, "openButton_Click"), other));
+                Assert.Equal(other, Driver.Warning(() => Driver.Click(p, "stateOpenButton_Click"), other));
             }
         }
 
@@ -133,7 +133,7 @@ namespace SimProc11.Tests
             {
                 FillState(p);
                 Program(p, orR3, orR3);
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "save_sateButton_Click"), file));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "save_stateButton_Click"), file));
             }
             Assert.True(File.Exists(PathOf("s_prog.xml")));
             using (proc p = Driver.Open())
@@ -145,7 +145,7 @@ namespace SimProc11.Tests
 
                 // reload reads the state file of the pair
                 Reg(p, 3, 0);
-                Assert.Null(Driver.Warning(() => Driver.Click(p, "reloadButton_Click")));
+                Assert.Null(Driver.Warning(() => Driver.Click(p, "stateReloadButton_Click")));
                 Assert.Equal(0x1234, St(p).reg[3]);
 
                 // reset: back to microinstruction 0; reset state: back to the state as loaded
@@ -155,12 +155,12 @@ namespace SimProc11.Tests
                 Driver.Click(p, "resetButton_Click");
                 Assert.Equal(0, Curr(p));
                 Assert.Equal(0x1234, St(p).reg[1]);
-                Driver.Click(p, "eset_stateButton_Click");
+                Driver.Click(p, "reset_stateButton_Click");
                 Assert.Equal(0, Curr(p));
                 Assert.Equal(0, St(p).reg[1]);
                 AssertState(p);
 
-                Driver.Click(p, "clearButton_Click_1");
+                Driver.Click(p, "clearButton_Click");
                 Assert.Equal(-1, Curr(p));
                 Assert.Equal("|", Text(p, "addrLabel"));
                 Assert.Equal(0x0, St(p).reg[3]);
