@@ -336,9 +336,9 @@ namespace SimProc11
                     if ((rbcc > 0) && (rbcc < 16))
                     {
                         ob = (int)((lb >> rbcc) | (lb << (16 - rbcc))) & 0xffff;
-                        carry = (int)(((lb >> rbcc) | (lb << (16 - rbcc))) & 0x8000) >> addr_nr;
+                        carry = (int)(((lb >> rbcc) | (lb << (16 - rbcc))) & 0x8000) >> 15;
                     }
-                    else if ((rbcc == 0) && (rb != 0)) { ob = lb; carry = (lb & 0x8000) >> addr_nr; }
+                    else if ((rbcc == 0) && (rb != 0)) { ob = lb; carry = (lb & 0x8000) >> 15; }
                     else if (rbcc == 0) { ob = lb; carry = 0; }
                     else { ob = 0; carry = 0; }
                     break;
@@ -369,9 +369,9 @@ namespace SimProc11
             }
 
             //Neue Bedingungsbits werden ermittelt
-            if (s2 > addr_nr)
+            if (s2 > 15)
             {
-                int v = (ob & 0x8000) >> addr_nr;
+                int v = (ob & 0x8000) >> 15;
                 globState.newCVNZ = (carry << 3) | (v << 1);
                 if (overflow == 1) globState.newCVNZ = globState.newCVNZ | 4;
                 if (ob == 0) globState.newCVNZ = globState.newCVNZ | 1;
@@ -575,13 +575,13 @@ namespace SimProc11
             //instruction image anzeigen
             instrImageLabel.Text = Convert.ToString(globState.ir, 2).PadLeft(16, '0');
             //Instruction und Arguments anzeigen
-            if (arg > arg_nr) { instrVlabel.Text = "#" + irInstr.ToString("X1"); argVlabel.Text = "#" + irArg.ToString("X4"); }
-            else if (arg == arg_nr) { instrVlabel.Text = "#" + irInstr.ToString("X1"); argVlabel.Text = "#" + (irArg & 0xfff).ToString("X3"); }
+            if (arg > 12) { instrVlabel.Text = "#" + irInstr.ToString("X1"); argVlabel.Text = "#" + irArg.ToString("X4"); }
+            else if (arg == 12) { instrVlabel.Text = "#" + irInstr.ToString("X1"); argVlabel.Text = "#" + (irArg & 0xfff).ToString("X3"); }
             else if (arg > 8) { instrVlabel.Text = "#" + irInstr.ToString("X2"); argVlabel.Text = "#" + (irArg & 0xfff).ToString("X3"); }
             else if (arg == 8) { instrVlabel.Text = "#" + irInstr.ToString("X2"); argVlabel.Text = "#" + (irArg & 0xff).ToString("X2"); }
             else if (arg > 4) { instrVlabel.Text = "#" + irInstr.ToString("X3"); argVlabel.Text = "#" + (irArg & 0xff).ToString("X2"); }
-            else if (arg == 4) { instrVlabel.Text = "#" + irInstr.ToString("X3"); argVlabel.Text = "#" + (irArg & addr_nr).ToString("X1"); }
-            else { instrVlabel.Text = "#" + irInstr.ToString("X4"); argVlabel.Text = "#" + (irArg & addr_nr).ToString("X1"); }
+            else if (arg == 4) { instrVlabel.Text = "#" + irInstr.ToString("X3"); argVlabel.Text = "#" + (irArg & 0xf).ToString("X1"); }
+            else { instrVlabel.Text = "#" + irInstr.ToString("X4"); argVlabel.Text = "#" + (irArg & 0xf).ToString("X1"); }
             arVlabel.Text = "#" + globState.ar.ToString("X4");
             drVlabel.Text = "#" + globState.dr.ToString("X4");
 

@@ -67,15 +67,15 @@ namespace SimProc11
 					z[i] = x[i] + y[i] + c;
 				else
 					z[i] = x[i] + y[i] + (z[i - 1] >> 1);
-				if (i < addr_nr)
+				if (i < 15)
 					result |= (z[i] & 1) << i;
 				count += z[i] & 1;
 			}
-			if ((z[addr_nr] & 1) == 1)
-				result += (1 << addr_nr);
-			int c_in = z[addr_nr] >> 1;
-			bool over = (z[addr_nr] >> 1) != (z[cond_nr] >> 1);
-			int s_in = z[addr_nr] & 1;
+			if ((z[15] & 1) == 1)
+				result += (1 << 15);
+			int c_in = z[15] >> 1;
+			bool over = (z[15] >> 1) != (z[14] >> 1);
+			int s_in = z[15] & 1;
 			globState.newCVNZ = c_in << 3 | s_in << 1;
 			if (over) globState.newCVNZ |= 0x4;
 			if (count == 0) globState.newCVNZ |= 0x1;
@@ -87,7 +87,7 @@ namespace SimProc11
 		{
 			string result = Convert.ToString(reg, 2).PadLeft(16, '0');
 			result = result.Substring(0, 4) + " " + result.Substring(4, 4) + " " +
-				result.Substring(8, 4) + " " + result.Substring(arg_nr, 4) + " #" + reg.ToString("X4");
+				result.Substring(8, 4) + " " + result.Substring(12, 4) + " #" + reg.ToString("X4");
 			return result;
 		}
 
@@ -96,7 +96,7 @@ namespace SimProc11
 		{
 			if (i_instr.fields[fld_nr].fix)
 				return 0;
-			else if (i_instr.fields[fld_nr].instr_pos > addr_nr)
+			else if (i_instr.fields[fld_nr].instr_pos > 15)
 				return 0;
 			else if (i_instr.fields[fld_nr].instr_pos == 0)
 				return ir & (int)ones[i_instr.fields[fld_nr].field_len];

@@ -767,7 +767,7 @@ namespace SimProc11
                 }
                 if (to_jump)
                 {
-                    if (sAddr == addr_nr)
+                    if (sAddr == 15)
                     {
                         currInstr = -1;
                         prevInstr = -1;

@@ -768,12 +768,12 @@ namespace SimProc11
 
 				// BIg endian move to instruction and argument fields
 				bool old = true;
-				if (arg > arg_nr)
+				if (arg > 12)
 				{// >>4 argument and >>12 instruct 0xFFFF
 					instrVlabel.Text = "#" + irInstr.ToString("X1");
 					argVlabel.Text = "#" + irArg.ToString("X4");
 				}
-				else if (arg == arg_nr)
+				else if (arg == 12)
 				{// >>4 argument and >>12 instruct 0xFFF
 					instrVlabel.Text = "#" + irInstr.ToString("X1");
 					argVlabel.Text = "#" + (irArg & 0xfff).ToString("X3");
@@ -796,12 +796,12 @@ namespace SimProc11
 				else if (arg == 4)
 				{// >>12 argument and >>4 instruct 0xF
 					instrVlabel.Text = "#" + irInstr.ToString("X3");
-					argVlabel.Text = "#" + (irArg & addr_nr).ToString("X1");
+					argVlabel.Text = "#" + (irArg & 0xf).ToString("X1");
 				}
 				else
 				{// >>12 argument and >>12 instruct 0xF (not defined)
 					instrVlabel.Text = "#" + irInstr.ToString("X4");
-					argVlabel.Text = "#" + (irArg & addr_nr).ToString("X1");
+					argVlabel.Text = "#" + (irArg & 0xf).ToString("X1");
 				}
 
 			}
@@ -816,7 +816,7 @@ namespace SimProc11
 				string sLabel = Convert.ToString(globState.reg[regRowSelection], 2).
 								PadLeft(16, '0');
 				sLabel = sLabel.Substring(0, 4) + " " + sLabel.Substring(4, 4) + " " +
-					sLabel.Substring(8, 4) + " " + sLabel.Substring(arg_nr, 4)
+					sLabel.Substring(8, 4) + " " + sLabel.Substring(12, 4)
 					+ " #" + globState.reg[regRowSelection].ToString("X4");
 				regDataGrid.Rows[regRowSelection].Cells[0].Value = sLabel;
 			}
