@@ -27,9 +27,9 @@ namespace SimProc11
 				}
             //Registerbeschriftung links - erter Block der GUI
             //Auswahl des Quellregisters mit den im Microcode definierten Mitteln - Bits werden im Csv extrahiert
-            if (i_instruction.fields[0].fix) s0 = i_instruction.fields[0].fix_value;
-            else s0 = GetField(i_instruction, 0, globState.ir);
-            s0regVlabel.Text = Bits(s0, 3);
+            if (i_instruction.fields[s0nr].fix) s0 = i_instruction.fields[s0nr].fix_value;
+            else s0 = GetField(i_instruction, s0nr, globState.ir);
+            s0regVlabel.Text = Bits(s0, s0s);
             switch (s0)
             {
                 case 0: s0regClabel.Text = "R0"; break;
@@ -47,9 +47,9 @@ namespace SimProc11
 
             //Registerbeschriftung rechts - zweiter Block der GUI
             //Auswahl des Zielregisters, Anzeige für dessen Inhalt und beschreibung des W Wertes 
-            if (i_instruction.fields[1].fix) s1 = i_instruction.fields[1].fix_value;
-            else s1 = GetField(i_instruction, 1, globState.ir);
-            s1regVlabel.Text = Bits(s1, 3);
+            if (i_instruction.fields[s1nr].fix) s1 = i_instruction.fields[s1nr].fix_value;
+            else s1 = GetField(i_instruction, s1nr, globState.ir);
+            s1regVlabel.Text = Bits(s1, s1s);
             switch (s1)
             {
                 case 0: s1regClabel.Text = "R0"; break;
@@ -80,8 +80,8 @@ namespace SimProc11
             regRVlabel.Text = "#" + globState.reg[s1].ToString("X4");
 
             //Anzeige der Write-Bedigung am W-Wert
-            s1wb = i_instruction.fields[2].fix_value;
-            s1regwbVlabel.Text = Bits(s1wb, 1);
+            s1wb = i_instruction.fields[s1wbnr].fix_value;
+            s1regwbVlabel.Text = Bits(s1wb, s1wbs);
             if (s1wb == 0)
             {
                 s1regwbClabel.Text = "idle";
@@ -123,9 +123,9 @@ namespace SimProc11
             signExtVlabel.Text = "#" + irArg.ToString("X4");
 
             //Rechte ALU-Eingabe - rb holt sich die Werte des generierten Signals für den Schalter am Microprocessor
-            if (i_instruction.fields[4].fix) s3 = i_instruction.fields[4].fix_value;
-            else s3 = GetField(i_instruction, 4, globState.ir);
-            s3rbVlabel.Text = Bits(s3, 2);
+            if (i_instruction.fields[s3nr].fix) s3 = i_instruction.fields[s3nr].fix_value;
+            else s3 = GetField(i_instruction, s3nr, globState.ir);
+            s3rbVlabel.Text = Bits(s3, s3s);
 
             //nachdem das Schaltsignal Stimmt wird der Wert des Schalters ausgegeen
             switch (s3)
@@ -187,9 +187,9 @@ namespace SimProc11
             }
 
             //Linke ALU-Eingabe - lb holt sich die Werte des generierten Signals für den Schalter am Microprocessor
-            if (i_instruction.fields[5].fix) s4 = i_instruction.fields[5].fix_value;
-            else s4 = GetField(i_instruction, 5, globState.ir);
-            s4lbVlabel.Text = Bits(s4, 2);
+            if (i_instruction.fields[s4nr].fix) s4 = i_instruction.fields[s4nr].fix_value;
+            else s4 = GetField(i_instruction, s4nr, globState.ir);
+            s4lbVlabel.Text = Bits(s4, s4s);
 
             //nachdem das Schaltsignal Stimmt wird der Wert des Schalter ausgegeben
             switch (s4)
@@ -253,9 +253,9 @@ namespace SimProc11
             }
 
             //Alu-Operation wird sich geholt
-            if (i_instruction.fields[3].fix) s2 = i_instruction.fields[3].fix_value;
-            else s2 = GetField(i_instruction, 3, globState.ir);
-            s2aluVlabel.Text = Bits(s2, 5);
+            if (i_instruction.fields[s2nr].fix) s2 = i_instruction.fields[s2nr].fix_value;
+            else s2 = GetField(i_instruction, s2nr, globState.ir);
+            s2aluVlabel.Text = Bits(s2, s2s);
 
             //Alu operationptionen
             carry = 0;
@@ -420,9 +420,9 @@ namespace SimProc11
             latchedCondLabel.Text = Convert.ToString(globState.condCVNZ, 2).PadLeft(4, '0');
 
             //Rechter Ausgabedatenbus
-            if (i_instruction.fields[6].fix) s5 = i_instruction.fields[6].fix_value;
-            else s5 = GetField(i_instruction, 6, globState.ir);
-            s5obVlabel.Text = Bits(s5, 2);
+            if (i_instruction.fields[s5nr].fix) s5 = i_instruction.fields[s5nr].fix_value;
+            else s5 = GetField(i_instruction, s5nr, globState.ir);
+            s5obVlabel.Text = Bits(s5, s5s);
             switch (s5)
             {
                 case 0: s5obClabel.Text = "RegR";
@@ -468,9 +468,9 @@ namespace SimProc11
             }
 
             //ramModus aktiv
-            if (i_instruction.fields[7].fix) s6 = i_instruction.fields[7].fix_value;
-            else s6 = GetField(i_instruction, 7, globState.ir);
-            s6ramVlabel.Text = Bits(s6, 1);
+            if (i_instruction.fields[s6nr].fix) s6 = i_instruction.fields[s6nr].fix_value;
+            else s6 = GetField(i_instruction, s6nr, globState.ir);
+            s6ramVlabel.Text = Bits(s6, s6s);
             switch (s6)
             {
                 case 0: s6ramClabel.Text = "read"; break;
@@ -478,8 +478,8 @@ namespace SimProc11
             }
 
             //Bits für ramModus im File angehangen
-            s6wb = i_instruction.fields[8].fix_value;
-            s6ramwbVLabel.Text = Bits(s6wb, 1);
+            s6wb = i_instruction.fields[s6wbnr].fix_value;
+            s6ramwbVLabel.Text = Bits(s6wb, s6wbs);
             switch (s6wb)
             {
                 case 0:
@@ -532,8 +532,8 @@ namespace SimProc11
             }
 
             //Anzeige des Arbuffer
-            s7 = i_instruction.fields[9].fix_value;
-            s7arbufVlabel.Text = Bits(s7, 1);
+            s7 = i_instruction.fields[s7nr].fix_value;
+            s7arbufVlabel.Text = Bits(s7, s7s);
             switch (s7)
             {
                 case 0: s7arbufClabel.Text = "idle"; s7arbufClabel.ForeColor = Color.Black; arBufArrPicture.BackColor = Color.Transparent; break;
@@ -542,8 +542,8 @@ namespace SimProc11
             arbufVlabel.Text = "#" + globState.arbuf.ToString("X4");
 
             //Instruction register load
-            s8 = i_instruction.fields[10].fix_value;
-            s8irVlabel.Text = Bits(s8, 1);
+            s8 = i_instruction.fields[s8nr].fix_value;
+            s8irVlabel.Text = Bits(s8, s8s);
             switch (s8)
             {
                 case 0:
@@ -558,8 +558,8 @@ namespace SimProc11
             }
 
             //Statusregister für Latch für CVNZ
-            s9 = i_instruction.fields[11].fix_value;
-            s9latchCVNZ_Vlabel.Text = Bits(s9, 1);
+            s9 = i_instruction.fields[s9nr].fix_value;
+            s9latchCVNZ_Vlabel.Text = Bits(s9, s9s);
             switch (s9)
             {
                 case 0: s9latchCVNZ_Clabel.Text = "idle"; s9latchCVNZ_Clabel.ForeColor = Color.Black; break;

@@ -34,8 +34,8 @@ namespace SimProc11
         private void arBufLinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
             int num = s5comboBox.SelectedIndex = 1;
-            b_instruction = setField(b_instruction, 6, 2, num);
-            i_instruction.fields[6].fix_value = s5comboBox.SelectedIndex;
+            b_instruction = setField(b_instruction, s5nr, s5s, num);
+            i_instruction.fields[s5nr].fix_value = s5comboBox.SelectedIndex;
             instrDataGrid.Rows[0].Cells[6].Value = s5comboBox.SelectedItem;
             s5comboBox.Visible = false;
             DisplayState();
@@ -51,8 +51,8 @@ namespace SimProc11
 				s7comboBox.SelectedIndex = 1;
 
 			int num = s7comboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 9, 1, num);
-			i_instruction.fields[9].fix_value = s7comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s7nr, s7s, num);
+			i_instruction.fields[s7nr].fix_value = s7comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[9].Value = s7comboBox.SelectedItem;
 			s7comboBox.Visible = false;
             DisplayState();
@@ -63,8 +63,8 @@ namespace SimProc11
         private void irLinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s5comboBox.SelectedIndex = 3;
-			b_instruction = setField(b_instruction, 6, 2, num);
-			i_instruction.fields[6].fix_value = s5comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s5nr, s5s, num);
+			i_instruction.fields[s5nr].fix_value = s5comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[6].Value = s5comboBox.SelectedItem;
 			s5comboBox.Visible = false;
             DisplayState();
@@ -80,8 +80,8 @@ namespace SimProc11
 				s9comboBox.SelectedIndex = 1;
 
 			int num = s9comboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 11, 1, num);
-			i_instruction.fields[11].fix_value = s9comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s9nr, s9s, num);
+			i_instruction.fields[s9nr].fix_value = s9comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[11].Value = s9comboBox.SelectedItem;
 			s9comboBox.Visible = false;
             DisplayState();
@@ -97,8 +97,8 @@ namespace SimProc11
 				s8comboBox.SelectedIndex = 1;
 
 			int num = s8comboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 10, 1, num);
-			i_instruction.fields[10].fix_value = s8comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s8nr, s8s, num);
+			i_instruction.fields[s8nr].fix_value = s8comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[10].Value = s8comboBox.SelectedItem;
 			s8comboBox.Visible = false;
             DisplayState();
@@ -112,8 +112,8 @@ namespace SimProc11
 		private void regLinePicture_Click(object sender, System.EventArgs e)
 		{
             int num = s5comboBox.SelectedIndex = 0;
-            b_instruction = setField(b_instruction, 6, 2, num);
-            i_instruction.fields[6].fix_value = s5comboBox.SelectedIndex;
+            b_instruction = setField(b_instruction, s5nr, s5s, num);
+            i_instruction.fields[s5nr].fix_value = s5comboBox.SelectedIndex;
             instrDataGrid.Rows[0].Cells[6].Value = s5comboBox.SelectedItem;
             s5comboBox.Visible = false;
             DisplayState();
@@ -129,8 +129,8 @@ namespace SimProc11
 				s1wbcomboBox.SelectedIndex = 1;
 
 			int num = s1wbcomboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 2, 1, num);
-			i_instruction.fields[2].fix_value = s1wbcomboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s1wbnr, s1wbs, num);
+			i_instruction.fields[s1wbnr].fix_value = s1wbcomboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[2].Value = s1wbcomboBox.SelectedItem;
 			s1wbcomboBox.Visible = false;
             DisplayState();
@@ -141,8 +141,8 @@ namespace SimProc11
         private void drLinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
             int num = s5comboBox.SelectedIndex = 2;
-            b_instruction = setField(b_instruction, 6, 2, num);
-            i_instruction.fields[6].fix_value = s5comboBox.SelectedIndex;
+            b_instruction = setField(b_instruction, s5nr, s5s, num);
+            i_instruction.fields[s5nr].fix_value = s5comboBox.SelectedIndex;
             instrDataGrid.Rows[0].Cells[6].Value = s5comboBox.SelectedItem;
             s5comboBox.Visible = false;
             DisplayState();
@@ -156,8 +156,8 @@ namespace SimProc11
 		private void argLlinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s4comboBox.SelectedIndex = 2;
-			b_instruction = setField(b_instruction, 5, 2, num);
-			i_instruction.fields[5].fix_value = s4comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s4nr, s4s, num);
+			i_instruction.fields[s4nr].fix_value = s4comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[5].Value = s4comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -167,8 +167,8 @@ namespace SimProc11
         private void regLlinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s4comboBox.SelectedIndex=0;
-			b_instruction = setField(b_instruction, 5, 2, num);
-			i_instruction.fields[5].fix_value = s4comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s4nr, s4s, num);
+			i_instruction.fields[s4nr].fix_value = s4comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[5].Value = s4comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -177,8 +177,8 @@ namespace SimProc11
 		private void drLlinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s4comboBox.SelectedIndex=1;
-			b_instruction = setField(b_instruction, 5, 2, num);
-			i_instruction.fields[5].fix_value = s4comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s4nr, s4s, num);
+			i_instruction.fields[s4nr].fix_value = s4comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[5].Value = s4comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -187,8 +187,8 @@ namespace SimProc11
 		private void argRlinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s3comboBox.SelectedIndex = 2;
-			b_instruction = setField(b_instruction, 4, 2, num);
-			i_instruction.fields[4].fix_value = s3comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s3nr, s3s, num);
+			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -197,8 +197,8 @@ namespace SimProc11
         private void regRlinePicture_Click(object sender, System.EventArgs e)
 		{
 			int num = s3comboBox.SelectedIndex=0;
-			b_instruction = setField(b_instruction, 4, 2, num);
-			i_instruction.fields[4].fix_value = s3comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s3nr, s3s, num);
+			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -207,8 +207,8 @@ namespace SimProc11
 		private void drRlinePicture_DoubleClick(object sender, System.EventArgs e)
 		{
 			int num = s3comboBox.SelectedIndex=1;
-			b_instruction = setField(b_instruction,4,2,num);
-			i_instruction.fields[4].fix_value = s3comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s3nr, s3s,num);
+			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
 			s4comboBox.Visible=false;
 			DisplayState();
@@ -222,8 +222,8 @@ namespace SimProc11
 				s6comboBox.SelectedIndex=1;
 
 			int num = s6comboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 7, 1, num);
-			i_instruction.fields[7].fix_value = s6comboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s6nr, s6s, num);
+			i_instruction.fields[s6nr].fix_value = s6comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[7].Value = s6comboBox.SelectedItem;
 			s6comboBox.Visible=false;
 			DisplayState();
@@ -238,8 +238,8 @@ namespace SimProc11
 				s6wbcomboBox.SelectedIndex=1;
 
 			int num = s6wbcomboBox.SelectedIndex;
-			b_instruction = setField(b_instruction, 8, 1, num);
-			i_instruction.fields[8].fix_value = s6wbcomboBox.SelectedIndex;
+			b_instruction = setField(b_instruction, s6wbnr, s6wbs, num);
+			i_instruction.fields[s6wbnr].fix_value = s6wbcomboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[8].Value = s6wbcomboBox.SelectedItem;
 			s6wbcomboBox.Visible = false;
 			DisplayState();
@@ -260,21 +260,21 @@ namespace SimProc11
             Point tlc = new Point(procPanel.Left + regPanel.Left + s1regLBpicture.Left, procPanel.Top + regPanel.Top + s1regClabel.Top + 20);
             instrFieldPanel.Location = tlc;
             
-			if( i_instruction.fields[1].fix )
+			if( i_instruction.fields[s1nr].fix )
 			{
                 s1comboBox.Location = tlc;
-                s1comboBox.SelectedIndex = getField(b_instruction, 1);
+                s1comboBox.SelectedIndex = getField(b_instruction, s1nr);
 				s1comboBox.SelectedItem = s1comboBox.Items[s1comboBox.SelectedIndex];
 				s1comboBox.Visible = true;
                 s1comboBox.DroppedDown = true;
             }
             else
 			{
-				fieldUpDown.Maximum = 16 - sXlen[1];
-				fieldUpDown.Value = i_instruction.fields[1].instr_pos;
-				fieldLenLabel.Text = i_instruction.fields[1].field_len.ToString();
+				fieldUpDown.Maximum = 16 - sXlen[s1nr];
+				fieldUpDown.Value = i_instruction.fields[s1nr].instr_pos;
+				fieldLenLabel.Text = i_instruction.fields[s1nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 1; //S1 field
+                instrFieldPanel.Tag = s1nr; //S1 field
                 instrFieldPanel.Visible = true;
 			}
 		}
@@ -289,21 +289,21 @@ namespace SimProc11
             Point tlc = new Point(procPanel.Left + regPanel.Left + s0regLBpicture.Left, procPanel.Top + regPanel.Top + s0regClabel.Top);
             instrFieldPanel.Location = tlc;
 
-			if( i_instruction.fields[0].fix )
+			if( i_instruction.fields[s0nr].fix )
 			{
                 s0comboBox.Location = tlc;
-                s0comboBox.SelectedIndex = getField(b_instruction, 0);
+                s0comboBox.SelectedIndex = getField(b_instruction, s0nr);
 				s0comboBox.SelectedItem = s0comboBox.Items[s0comboBox.SelectedIndex];
 				s0comboBox.Visible = true;
                 s0comboBox.DroppedDown = true;
             }
             else
 			{
-				fieldUpDown.Maximum = 16 - sXlen[0];
-				fieldUpDown.Value = i_instruction.fields[0].instr_pos;
-				fieldLenLabel.Text = i_instruction.fields[0].field_len.ToString();
+				fieldUpDown.Maximum = 16 - sXlen[s0nr];
+				fieldUpDown.Value = i_instruction.fields[s0nr].instr_pos;
+				fieldLenLabel.Text = i_instruction.fields[s0nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 0; //S0 field
+                instrFieldPanel.Tag = s0nr; //S0 field
                 instrFieldPanel.Visible = true;
 			}
 		}
@@ -314,21 +314,21 @@ namespace SimProc11
             Point tlc = new Point(procPanel.Left + s3rbPicture.Left, procPanel.Top + s3rbPicture.Top + s3rbPicture.Height);
             instrFieldPanel.Location = tlc;
 
-			if( i_instruction.fields[4].fix )
+			if( i_instruction.fields[s3nr].fix )
 			{
                 s3comboBox.Location = tlc;
-				s3comboBox.SelectedIndex = getField(b_instruction, 4);
+				s3comboBox.SelectedIndex = getField(b_instruction, s3nr);
 				s3comboBox.SelectedItem = s3comboBox.Items[s3comboBox.SelectedIndex];
 				s3comboBox.Visible = true;
                 s3comboBox.DroppedDown = true;
             }
             else
 			{
-				fieldUpDown.Maximum = 16 - sXlen[4];
-				fieldUpDown.Value = i_instruction.fields[4].instr_pos;
-				fieldLenLabel.Text = i_instruction.fields[4].field_len.ToString();
+				fieldUpDown.Maximum = 16 - sXlen[s3nr];
+				fieldUpDown.Value = i_instruction.fields[s3nr].instr_pos;
+				fieldLenLabel.Text = i_instruction.fields[s3nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 4; //S3 field
+                instrFieldPanel.Tag = s3nr; //S3 field
                 instrFieldPanel.Visible = true;
 			}
 		}
@@ -339,21 +339,21 @@ namespace SimProc11
             Point tlc = new Point(procPanel.Left + s4lbPicture.Left, procPanel.Top + s4lbPicture.Top + s4lbPicture.Height);
             instrFieldPanel.Location = tlc;
 
-			if ( i_instruction.fields[5].fix )
+			if ( i_instruction.fields[s4nr].fix )
 			{
                 s4comboBox.Location = tlc;
-				s4comboBox.SelectedIndex = getField(b_instruction,5);
+				s4comboBox.SelectedIndex = getField(b_instruction, s4nr);
 				s4comboBox.SelectedItem = s4comboBox.Items[s4comboBox.SelectedIndex];
 				s4comboBox.Visible = true;
                 s4comboBox.DroppedDown = true;
             }
             else
 			{
-				fieldUpDown.Maximum = 16 - sXlen[5];
-				fieldUpDown.Value = i_instruction.fields[5].instr_pos;
-				fieldLenLabel.Text = i_instruction.fields[5].field_len.ToString();
+				fieldUpDown.Maximum = 16 - sXlen[s4nr];
+				fieldUpDown.Value = i_instruction.fields[s4nr].instr_pos;
+				fieldLenLabel.Text = i_instruction.fields[s4nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 5; //S4 field
+                instrFieldPanel.Tag = s4nr; //S4 field
                 instrFieldPanel.Visible = true;
             }
 
@@ -468,21 +468,21 @@ namespace SimProc11
             Point tlc = new Point(procPanel.Left + s5obPicture.Left, procPanel.Top + s5obPicture.Top + s5obPicture.Height);
             instrFieldPanel.Location = tlc;
 
-			if ( i_instruction.fields[6].fix )
+			if ( i_instruction.fields[s5nr].fix )
 			{
                 s5comboBox.Location = tlc;
-				s5comboBox.SelectedIndex = getField(b_instruction,6);
+				s5comboBox.SelectedIndex = getField(b_instruction, s5nr);
 				s5comboBox.SelectedItem = s5comboBox.Items[s5comboBox.SelectedIndex];
 				s5comboBox.Visible = true;
                 s5comboBox.DroppedDown = true;
             }
             else
 			{
-				fieldUpDown.Maximum = 16 - sXlen[6];
-				fieldUpDown.Value = i_instruction.fields[6].instr_pos;
-				fieldLenLabel.Text = i_instruction.fields[6].field_len.ToString();
+				fieldUpDown.Maximum = 16 - sXlen[s5nr];
+				fieldUpDown.Value = i_instruction.fields[s5nr].instr_pos;
+				fieldLenLabel.Text = i_instruction.fields[s5nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 6; //S5 field
+                instrFieldPanel.Tag = s5nr; //S5 field
                 instrFieldPanel.Visible = true;
             }
         }
@@ -715,21 +715,21 @@ namespace SimProc11
                                   + s2aluPicture.Top + s2aluPicture.Height);
             instrFieldPanel.Location = tlc;
 
-            if (i_instruction.fields[3].fix)
+            if (i_instruction.fields[s2nr].fix)
             {
                 s2comboBox.Location = tlc;
-                s2comboBox.SelectedIndex = getField(b_instruction, 3);
+                s2comboBox.SelectedIndex = getField(b_instruction, s2nr);
                 s2comboBox.SelectedItem = s2comboBox.Items[s2comboBox.SelectedIndex];
                 s2comboBox.Visible = true;
                 s2comboBox.DroppedDown = true;
             }
             else
             {
-                fieldUpDown.Maximum = 16 - sXlen[3];
-                fieldUpDown.Value = i_instruction.fields[3].instr_pos;
-                fieldLenLabel.Text = i_instruction.fields[3].field_len.ToString();
+                fieldUpDown.Maximum = 16 - sXlen[s2nr];
+                fieldUpDown.Value = i_instruction.fields[s2nr].instr_pos;
+                fieldLenLabel.Text = i_instruction.fields[s2nr].field_len.ToString();
 
-                instrFieldPanel.Tag = 3; //S2 field
+                instrFieldPanel.Tag = s2nr; //S2 field
                 instrFieldPanel.Visible = true;
             }
         }

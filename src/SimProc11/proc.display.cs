@@ -157,82 +157,82 @@ namespace SimProc11
             instr_field f;
 
             f = new instr_field();
-            f.field_len = 3;
+            f.field_len = s0s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 3;
+            f.field_len = s1s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s1wbs;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 5;
+            f.field_len = s2s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 2;
+            f.field_len = s3s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 2;
+            f.field_len = s4s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 2;
+            f.field_len = s5s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s6s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s6wbs;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s7s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s8s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 1;
+            f.field_len = s9s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 4;
+            f.field_len = arg_s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 2;
+            f.field_len = jmp_s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 3;
+            f.field_len = cond_s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
             f = new instr_field();
-            f.field_len = 4;
+            f.field_len = addr_s;
             f.fix = true;
             i_instruction.fields.Add(f);
 
@@ -307,7 +307,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s0, 3);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s0, s0s);
                     }
                     break;
 
@@ -322,7 +322,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s1, 3);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s1, s1s);
                     }
                     break;
 
@@ -342,7 +342,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s2, 5);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s2, s2s);
                     }
                     break;
 
@@ -357,7 +357,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s3, 2);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s3, s3s);
                     }
                     break;
 
@@ -372,7 +372,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s4, 2);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s4, s4s);
                     }
                     break;
 
@@ -387,7 +387,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s5, 2);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s5, s5s);
                     }
                     break;
 
@@ -402,7 +402,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s6, 1);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(s6, s6s);
                     }
                     break;
 
@@ -447,7 +447,7 @@ namespace SimProc11
                     else
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(sCond, 3);
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = "pos." + (i_instruction.fields[j].instr_pos).ToString() + ": " + Bits(sCond, cond_s);
                     }
                     break;
 

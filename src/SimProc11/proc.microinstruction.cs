@@ -38,42 +38,42 @@ namespace SimProc11
         {
             long temp = prog_instruction;
 
-            if (i_instruction.fields[0].fix) s0 = i_instruction.fields[0].fix_value;
-            else s0 = (int)(temp & ones[3]);
-            temp >>= 3;
-            if (i_instruction.fields[1].fix) s1 = i_instruction.fields[1].fix_value;
-            else s1 = (int)(temp & ones[3]);
-            temp >>= 3;
-            s1wb = i_instruction.fields[2].fix_value;
-            temp >>= 1;
-            if (i_instruction.fields[3].fix) s2 = i_instruction.fields[3].fix_value;
-            else s2 = (int)(temp & ones[5]);
-            temp >>= 5;
-            if (i_instruction.fields[4].fix) s3 = i_instruction.fields[4].fix_value;
-            else s3 = (int)(temp & ones[2]);
-            temp >>= 2;
-            if (i_instruction.fields[5].fix) s4 = i_instruction.fields[5].fix_value;
-            else s4 = (int)(temp & ones[2]);
-            temp >>= 2;
-            if (i_instruction.fields[7].fix) s6 = i_instruction.fields[7].fix_value;
-            else s6 = (int)(temp & ones[1]);
-            temp >>= 1;
-            s6wb = i_instruction.fields[8].fix_value;
-            temp >>= 1;
-            s7 = i_instruction.fields[9].fix_value;
-            temp >>= 1;
-            s8 = i_instruction.fields[10].fix_value;
-            temp >>= 1;
+            if (i_instruction.fields[s0nr].fix) s0 = i_instruction.fields[s0nr].fix_value;
+            else s0 = (int)(temp & ones[s0s]);
+            temp >>= s0s;
+            if (i_instruction.fields[s1nr].fix) s1 = i_instruction.fields[s1nr].fix_value;
+            else s1 = (int)(temp & ones[s1s]);
+            temp >>= s1s;
+            s1wb = i_instruction.fields[s1wbnr].fix_value;
+            temp >>= s1wbs;
+            if (i_instruction.fields[s2nr].fix) s2 = i_instruction.fields[s2nr].fix_value;
+            else s2 = (int)(temp & ones[s2s]);
+            temp >>= s2s;
+            if (i_instruction.fields[s3nr].fix) s3 = i_instruction.fields[s3nr].fix_value;
+            else s3 = (int)(temp & ones[s3s]);
+            temp >>= s3s;
+            if (i_instruction.fields[s4nr].fix) s4 = i_instruction.fields[s4nr].fix_value;
+            else s4 = (int)(temp & ones[s4s]);
+            temp >>= s4s;
+            if (i_instruction.fields[s6nr].fix) s6 = i_instruction.fields[s6nr].fix_value;
+            else s6 = (int)(temp & ones[s6s]);
+            temp >>= s6s;
+            s6wb = i_instruction.fields[s6wbnr].fix_value;
+            temp >>= s6wbs;
+            s7 = i_instruction.fields[s7nr].fix_value;
+            temp >>= s7s;
+            s8 = i_instruction.fields[s8nr].fix_value;
+            temp >>= s8s;
 
             sJmp = i_instruction.fields[jmp_nr].fix_value;
-            temp >>= 2;
+            temp >>= jmp_s;
             sArg = i_instruction.fields[arg_nr].fix_value;
-            temp >>= 4;
+            temp >>= arg_s;
             if (i_instruction.fields[cond_nr].fix) sCond = i_instruction.fields[cond_nr].fix_value;
-            else sCond = (int)(temp & ones[3]);
-            temp >>= 3;
+            else sCond = (int)(temp & ones[cond_s]);
+            temp >>= cond_s;
             sAddr = i_instruction.fields[addr_nr].fix_value;
-            temp >>= 4;
+            temp >>= addr_s;
         }
 
         private void s1comboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -81,8 +81,8 @@ namespace SimProc11
             if (s1comboBox.Visible == true)
             {
                 int no = s1comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 1, 3, no);
-                i_instruction.fields[1].fix_value = s1comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s1nr, s1s, no);
+                i_instruction.fields[s1nr].fix_value = s1comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[1].Value = s1comboBox.SelectedItem;
                 s1comboBox.Visible = false;
                 DisplayState();
@@ -95,8 +95,8 @@ namespace SimProc11
             if (s1wbcomboBox.Visible == true)
             {
                 int no = s1wbcomboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 2, 1, no);
-                i_instruction.fields[2].fix_value = s1wbcomboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s1wbnr, s1wbs, no);
+                i_instruction.fields[s1wbnr].fix_value = s1wbcomboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s1wbcomboBox.SelectedItem;
                 s1wbcomboBox.Visible = false;
                 DisplayState();
@@ -109,8 +109,8 @@ namespace SimProc11
             if (s2comboBox.Visible == true)
             {
                 int no = s2comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 3, 5, no);
-                i_instruction.fields[3].fix_value = s2comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s2nr, s2s, no);
+                i_instruction.fields[s2nr].fix_value = s2comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[3].Value = s2comboBox.SelectedItem;
                 s2comboBox.Visible = false;
                 DisplayState();
@@ -123,8 +123,8 @@ namespace SimProc11
             if (s3comboBox.Visible == true)
             {
                 int no = s3comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 4, 2, no);
-                i_instruction.fields[4].fix_value = s3comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s3nr, s3s, no);
+                i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
                 s3comboBox.Visible = false;
                 DisplayState();
@@ -137,8 +137,8 @@ namespace SimProc11
             if (s4comboBox.Visible == true)
             {
                 int no = s4comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 5, 2, no);
-                i_instruction.fields[5].fix_value = s4comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s4nr, s4s, no);
+                i_instruction.fields[s4nr].fix_value = s4comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[5].Value = s4comboBox.SelectedItem;
                 s4comboBox.Visible = false;
                 DisplayState();
@@ -151,8 +151,8 @@ namespace SimProc11
             if (s5comboBox.Visible == true)
             {
                 int no = s5comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 6, 2, no);
-                i_instruction.fields[6].fix_value = s5comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s5nr, s5s, no);
+                i_instruction.fields[s5nr].fix_value = s5comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[6].Value = s5comboBox.SelectedItem;
                 s5comboBox.Visible = false;
                 DisplayState();
@@ -165,8 +165,8 @@ namespace SimProc11
             if (s6comboBox.Visible == true)
             {
                 int no = s6comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 7, 1, no);
-                i_instruction.fields[7].fix_value = s6comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s6nr, s6s, no);
+                i_instruction.fields[s6nr].fix_value = s6comboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s6comboBox.SelectedItem;
                 s6comboBox.Visible = false;
                 DisplayState();
@@ -179,8 +179,8 @@ namespace SimProc11
             if (s6wbcomboBox.Visible == true)
             {
                 int no = s6wbcomboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 8, 1, no);
-                i_instruction.fields[8].fix_value = s6wbcomboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s6wbnr, s6wbs, no);
+                i_instruction.fields[s6wbnr].fix_value = s6wbcomboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s6wbcomboBox.SelectedItem;
                 s6wbcomboBox.Visible = false;
                 DisplayState();
@@ -193,8 +193,8 @@ namespace SimProc11
             if (s7comboBox.Visible == true)
             {
                 int no = s7comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 9, 1, no);
-                i_instruction.fields[9].fix_value = s7comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s7nr, s7s, no);
+                i_instruction.fields[s7nr].fix_value = s7comboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s7comboBox.SelectedItem;
                 s7comboBox.Visible = false;
                 DisplayState();
@@ -207,8 +207,8 @@ namespace SimProc11
             if (s8comboBox.Visible == true)
             {
                 int no = s8comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 10, 1, no);
-                i_instruction.fields[10].fix_value = s8comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s8nr, s8s, no);
+                i_instruction.fields[s8nr].fix_value = s8comboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s8comboBox.SelectedItem;
                 s8comboBox.Visible = false;
                 DisplayState();
@@ -221,8 +221,8 @@ namespace SimProc11
             if (s9comboBox.Visible == true)
             {
                 int no = s9comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 11, 1, no);
-                i_instruction.fields[11].fix_value = s9comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s9nr, s9s, no);
+                i_instruction.fields[s9nr].fix_value = s9comboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = s9comboBox.SelectedItem;
                 s9comboBox.Visible = false;
                 DisplayState();
@@ -235,7 +235,7 @@ namespace SimProc11
             if (jmpComboBox.Visible == true)
             {
                 int no = jmpComboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, jmp_nr, 2, no);
+                b_instruction = setField(b_instruction, jmp_nr, jmp_s, no);
                 i_instruction.fields[jmp_nr].fix_value = jmpComboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = jmpComboBox.SelectedItem;
                 jmpComboBox.Visible = false;
@@ -249,7 +249,7 @@ namespace SimProc11
             if (condComboBox.Visible == true)
             {
                 int no = condComboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, cond_nr, 3, no);
+                b_instruction = setField(b_instruction, cond_nr, cond_s, no);
                 i_instruction.fields[cond_nr].fix_value = condComboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = condComboBox.SelectedItem;
                 condComboBox.Visible = false;
@@ -263,7 +263,7 @@ namespace SimProc11
             if (addrComboBox.Visible == true)
             {
                 int no = addrComboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, addr_nr, 4, no);
+                b_instruction = setField(b_instruction, addr_nr, addr_s, no);
                 i_instruction.fields[addr_nr].fix_value = addrComboBox.SelectedIndex;
                 instrDataGrid.Rows[rowSelection].Cells[colSelection].Value = addrComboBox.SelectedItem;
                 addrComboBox.Visible = false;
@@ -306,8 +306,8 @@ namespace SimProc11
             if (s0comboBox.Visible == true)
             {
                 int no = s0comboBox.SelectedIndex;
-                b_instruction = setField(b_instruction, 0, 3, no);
-                i_instruction.fields[0].fix_value = s0comboBox.SelectedIndex;
+                b_instruction = setField(b_instruction, s0nr, s0s, no);
+                i_instruction.fields[s0nr].fix_value = s0comboBox.SelectedIndex;
                 instrDataGrid.Rows[0].Cells[0].Value = s0comboBox.SelectedItem;
                 s0comboBox.Visible = false;
                 DisplayState();
@@ -361,197 +361,197 @@ namespace SimProc11
                 case 0:
                     break;
                 case 1:
-                    fixedCheckBox.Checked = i_instruction.fields[0].fix;
-                    fixedPanel.Tag = 0;
+                    fixedCheckBox.Checked = i_instruction.fields[s0nr].fix;
+                    fixedPanel.Tag = s0nr;
                     fixedPanel.Visible = true;
                     break;
                 case 2:
-                    if (i_instruction.fields[0].fix)
+                    if (i_instruction.fields[s0nr].fix)
                     {
                         s0comboBox.Location = pop_up_field_point;
-                        s0comboBox.SelectedIndex = getField(b_instruction, 0);
+                        s0comboBox.SelectedIndex = getField(b_instruction, s0nr);
                         s0comboBox.SelectedItem = s0comboBox.Items[s0comboBox.SelectedIndex];
                         s0comboBox.Visible = true;
                         s0comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[0];
-                        fieldUpDown.Value = i_instruction.fields[0].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[0].field_len.ToString();
-                        instrFieldPanel.Tag = 0;
+                        fieldUpDown.Maximum = 16 - sXlen[s0nr];
+                        fieldUpDown.Value = i_instruction.fields[s0nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s0nr].field_len.ToString();
+                        instrFieldPanel.Tag = s0nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 3:
-                    fixedCheckBox.Checked = i_instruction.fields[1].fix;
-                    fixedPanel.Tag = 1;
+                    fixedCheckBox.Checked = i_instruction.fields[s1nr].fix;
+                    fixedPanel.Tag = s1nr;
                     fixedPanel.Visible = true;
                     break;
                 case 4:
-                    if (i_instruction.fields[1].fix)
+                    if (i_instruction.fields[s1nr].fix)
                     {
                         s1comboBox.Location = pop_up_field_point;
-                        s1comboBox.SelectedIndex = getField(b_instruction, 1);
+                        s1comboBox.SelectedIndex = getField(b_instruction, s1nr);
                         s1comboBox.SelectedItem = s1comboBox.Items[s1comboBox.SelectedIndex];
                         s1comboBox.Visible = true;
                         s1comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[1];
-                        fieldUpDown.Value = i_instruction.fields[1].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[1].field_len.ToString();
-                        instrFieldPanel.Tag = 1;
+                        fieldUpDown.Maximum = 16 - sXlen[s1nr];
+                        fieldUpDown.Value = i_instruction.fields[s1nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s1nr].field_len.ToString();
+                        instrFieldPanel.Tag = s1nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 5:
                     s1wbcomboBox.Location = pop_up_field_point;
-                    s1wbcomboBox.SelectedIndex = getField(b_instruction, 2);
+                    s1wbcomboBox.SelectedIndex = getField(b_instruction, s1wbnr);
                     s1wbcomboBox.SelectedItem = s1wbcomboBox.Items[s1wbcomboBox.SelectedIndex];
                     s1wbcomboBox.Visible = true;
                     s1wbcomboBox.DroppedDown = true;
                     break;
                 case 6:
-                    fixedCheckBox.Checked = i_instruction.fields[3].fix;
-                    fixedPanel.Tag = 3;
+                    fixedCheckBox.Checked = i_instruction.fields[s2nr].fix;
+                    fixedPanel.Tag = s2nr;
                     fixedPanel.Visible = true;
                     break;
                 case 7:
-                    if (i_instruction.fields[3].fix)
+                    if (i_instruction.fields[s2nr].fix)
                     {
                         s2comboBox.Location = pop_up_field_point;
-                        s2comboBox.SelectedIndex = getField(b_instruction, 3);
+                        s2comboBox.SelectedIndex = getField(b_instruction, s2nr);
                         s2comboBox.SelectedItem = s2comboBox.Items[s2comboBox.SelectedIndex];
                         s2comboBox.Visible = true;
                         s2comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[3];
-                        fieldUpDown.Value = i_instruction.fields[3].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[3].field_len.ToString();
-                        instrFieldPanel.Tag = 3;
+                        fieldUpDown.Maximum = 16 - sXlen[s2nr];
+                        fieldUpDown.Value = i_instruction.fields[s2nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s2nr].field_len.ToString();
+                        instrFieldPanel.Tag = s2nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 8:
-                    fixedCheckBox.Checked = i_instruction.fields[4].fix;
-                    fixedPanel.Tag = 4;
+                    fixedCheckBox.Checked = i_instruction.fields[s3nr].fix;
+                    fixedPanel.Tag = s3nr;
                     fixedPanel.Visible = true;
                     break;
                 case 9:
-                    if (i_instruction.fields[4].fix)
+                    if (i_instruction.fields[s3nr].fix)
                     {
                         s3comboBox.Location = pop_up_field_point;
-                        s3comboBox.SelectedIndex = getField(b_instruction, 4);
+                        s3comboBox.SelectedIndex = getField(b_instruction, s3nr);
                         s3comboBox.SelectedItem = s3comboBox.Items[s3comboBox.SelectedIndex];
                         s3comboBox.Visible = true;
                         s3comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[4];
-                        fieldUpDown.Value = i_instruction.fields[4].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[4].field_len.ToString();
-                        instrFieldPanel.Tag = 4;
+                        fieldUpDown.Maximum = 16 - sXlen[s3nr];
+                        fieldUpDown.Value = i_instruction.fields[s3nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s3nr].field_len.ToString();
+                        instrFieldPanel.Tag = s3nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 10:
-                    fixedCheckBox.Checked = i_instruction.fields[5].fix;
-                    fixedPanel.Tag = 5;
+                    fixedCheckBox.Checked = i_instruction.fields[s4nr].fix;
+                    fixedPanel.Tag = s4nr;
                     fixedPanel.Visible = true;
                     break;
                 case 11:
-                    if (i_instruction.fields[5].fix)
+                    if (i_instruction.fields[s4nr].fix)
                     {
                         s4comboBox.Location = pop_up_field_point;
-                        s4comboBox.SelectedIndex = getField(b_instruction, 5);
+                        s4comboBox.SelectedIndex = getField(b_instruction, s4nr);
                         s4comboBox.SelectedItem = s4comboBox.Items[s4comboBox.SelectedIndex];
                         s4comboBox.Visible = true;
                         s4comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[5];
-                        fieldUpDown.Value = i_instruction.fields[5].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[5].field_len.ToString();
-                        instrFieldPanel.Tag = 5;
+                        fieldUpDown.Maximum = 16 - sXlen[s4nr];
+                        fieldUpDown.Value = i_instruction.fields[s4nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s4nr].field_len.ToString();
+                        instrFieldPanel.Tag = s4nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 12:
-                    fixedCheckBox.Checked = i_instruction.fields[6].fix;
-                    fixedPanel.Tag = 6;
+                    fixedCheckBox.Checked = i_instruction.fields[s5nr].fix;
+                    fixedPanel.Tag = s5nr;
                     fixedPanel.Visible = true;
                     break;
                 case 13:
-                    if (i_instruction.fields[6].fix)
+                    if (i_instruction.fields[s5nr].fix)
                     {
                         s5comboBox.Location = pop_up_field_point;
-                        s5comboBox.SelectedIndex = getField(b_instruction, 6);
+                        s5comboBox.SelectedIndex = getField(b_instruction, s5nr);
                         s5comboBox.SelectedItem = s5comboBox.Items[s5comboBox.SelectedIndex];
                         s5comboBox.Visible = true;
                         s5comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[6];
-                        fieldUpDown.Value = i_instruction.fields[6].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[6].field_len.ToString();
-                        instrFieldPanel.Tag = 6;
+                        fieldUpDown.Maximum = 16 - sXlen[s5nr];
+                        fieldUpDown.Value = i_instruction.fields[s5nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s5nr].field_len.ToString();
+                        instrFieldPanel.Tag = s5nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 14:
-                    fixedCheckBox.Checked = i_instruction.fields[7].fix;
-                    fixedPanel.Tag = 7;
+                    fixedCheckBox.Checked = i_instruction.fields[s6nr].fix;
+                    fixedPanel.Tag = s6nr;
                     fixedPanel.Visible = true;
                     break;
                 case 15:
-                    if (i_instruction.fields[7].fix)
+                    if (i_instruction.fields[s6nr].fix)
                     {
                         s6comboBox.Location = pop_up_field_point;
-                        s6comboBox.SelectedIndex = getField(b_instruction, 7);
+                        s6comboBox.SelectedIndex = getField(b_instruction, s6nr);
                         s6comboBox.SelectedItem = s6comboBox.Items[s6comboBox.SelectedIndex];
                         s6comboBox.Visible = true;
                         s6comboBox.DroppedDown = true;
                     }
                     else
                     {
-                        fieldUpDown.Maximum = 16 - sXlen[7];
-                        fieldUpDown.Value = i_instruction.fields[7].instr_pos;
-                        fieldLenLabel.Text = i_instruction.fields[7].field_len.ToString();
-                        instrFieldPanel.Tag = 7;
+                        fieldUpDown.Maximum = 16 - sXlen[s6nr];
+                        fieldUpDown.Value = i_instruction.fields[s6nr].instr_pos;
+                        fieldLenLabel.Text = i_instruction.fields[s6nr].field_len.ToString();
+                        instrFieldPanel.Tag = s6nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 16:
                     s6wbcomboBox.Location = pop_up_field_point;
-                    s6wbcomboBox.SelectedIndex = getField(b_instruction, 8);
+                    s6wbcomboBox.SelectedIndex = getField(b_instruction, s6wbnr);
                     s6wbcomboBox.SelectedItem = s6wbcomboBox.Items[s6wbcomboBox.SelectedIndex];
                     s6wbcomboBox.Visible = true;
                     s6wbcomboBox.DroppedDown = true;
                     break;
                 case 17:
                     s7comboBox.Location = pop_up_field_point;
-                    s7comboBox.SelectedIndex = getField(b_instruction, 9);
+                    s7comboBox.SelectedIndex = getField(b_instruction, s7nr);
                     s7comboBox.SelectedItem = s7comboBox.Items[s7comboBox.SelectedIndex];
                     s7comboBox.Visible = true;
                     s7comboBox.DroppedDown = true;
                     break;
                 case 18:
                     s8comboBox.Location = pop_up_field_point;
-                    s8comboBox.SelectedIndex = getField(b_instruction, 10);
+                    s8comboBox.SelectedIndex = getField(b_instruction, s8nr);
                     s8comboBox.SelectedItem = s8comboBox.Items[s8comboBox.SelectedIndex];
                     s8comboBox.Visible = true;
                     s8comboBox.DroppedDown = true;
                     break;
                 case 19:
                     s9comboBox.Location = pop_up_field_point;
-                    s9comboBox.SelectedIndex = getField(b_instruction, 11);
+                    s9comboBox.SelectedIndex = getField(b_instruction, s9nr);
                     s9comboBox.SelectedItem = s9comboBox.Items[s9comboBox.SelectedIndex];
                     s9comboBox.Visible = true;
                     s9comboBox.DroppedDown = true;

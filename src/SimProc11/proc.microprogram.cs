@@ -55,40 +55,40 @@ namespace SimProc11
 					switch (field_name)
 					{
 						case "s0":
-							field_nr = 0;
+							field_nr = s0nr;
 							break;
 						case "s1":
-							field_nr = 1;
+							field_nr = s1nr;
 							break;
 						case "s1wb":
-							field_nr = 2;
+							field_nr = s1wbnr;
 							break;
 						case "s2":
-							field_nr = 3;
+							field_nr = s2nr;
 							break;
 						case "s3":
-							field_nr = 4;
+							field_nr = s3nr;
 							break;
 						case "s4":
-							field_nr = 5;
+							field_nr = s4nr;
 							break;
 						case "s5":
-							field_nr = 6;
+							field_nr = s5nr;
 							break;
 						case "s6":
-							field_nr = 7;
+							field_nr = s6nr;
 							break;
 						case "s6wb":
-							field_nr = 8;
+							field_nr = s6wbnr;
 							break;
 						case "s7":
-							field_nr = 9;
+							field_nr = s7nr;
 							break;
 						case "s8":
-							field_nr = 10;
+							field_nr = s8nr;
 							break;
 						case "s9":
-							field_nr = 11;
+							field_nr = s9nr;
 							break;
 						case "jmp":
 							field_nr = jmp_nr;
