@@ -82,15 +82,15 @@ namespace SimProc11
                 case 0: break;
                 /* s0, s1  L and R */
                 case 1: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[0].fix;
-                    fixedPanel.Tag = 0;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s0nr].fix;
+                    fixedPanel.Tag = proc.s0nr;
                     fixedPanel.Visible = true;
                     break;
                 case 2:
-                    if (i_sequence[rowSelection].fields[0].fix)
+                    if (i_sequence[rowSelection].fields[proc.s0nr].fix)
                     {
                         s0comboBox.Location = loc;
-                        s0comboBox.SelectedIndex = getField(sequence[rowSelection], 0);
+                        s0comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s0nr);
                         s0comboBox.SelectedItem = s0comboBox.Items[s0comboBox.SelectedIndex];
                         s0comboBox.Visible = true;
                         s0comboBox.DroppedDown = true;
@@ -98,23 +98,23 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[0];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[0].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[0].field_len.ToString();
-                        instrFieldPanel.Tag = 0;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s0nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s0nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s0nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s0nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 3: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[1].fix;
-                    fixedPanel.Tag = 1;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s1nr].fix;
+                    fixedPanel.Tag = proc.s1nr;
                     fixedPanel.Visible = true;
                     break;
                 case 4:
-                    if (i_sequence[rowSelection].fields[1].fix)
+                    if (i_sequence[rowSelection].fields[proc.s1nr].fix)
                     {
                         s1comboBox.Location = loc;
-                        s1comboBox.SelectedIndex = getField(sequence[rowSelection], 1);
+                        s1comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s1nr);
                         s1comboBox.SelectedItem = s1comboBox.Items[s1comboBox.SelectedIndex];
                         s1comboBox.Visible = true;
                         s1comboBox.DroppedDown = true;
@@ -122,32 +122,32 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[1];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[1].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[1].field_len.ToString();
-                        instrFieldPanel.Tag = 1;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s1nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s1nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s1nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s1nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s1 write-back */
                 case 5:
                     s1wbcomboBox.Location = loc;
-                    s1wbcomboBox.SelectedIndex = getField(sequence[rowSelection], 2);
+                    s1wbcomboBox.SelectedIndex = getField(sequence[rowSelection], proc.s1wbnr);
                     s1wbcomboBox.SelectedItem = s1wbcomboBox.Items[s1wbcomboBox.SelectedIndex];
                     s1wbcomboBox.Visible = true;
                     s1wbcomboBox.DroppedDown = true;
                     break;
                 /* s2 first operand in ALU */
                 case 6: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[3].fix;
-                    fixedPanel.Tag = 3;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s2nr].fix;
+                    fixedPanel.Tag = proc.s2nr;
                     fixedPanel.Visible = true;
                     break;
                 case 7:
-                    if (i_sequence[rowSelection].fields[3].fix)
+                    if (i_sequence[rowSelection].fields[proc.s2nr].fix)
                     {
                         s2comboBox.Location = loc;
-                        s2comboBox.SelectedIndex = getField(sequence[rowSelection], 3);
+                        s2comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s2nr);
                         s2comboBox.SelectedItem = s2comboBox.Items[s2comboBox.SelectedIndex];
                         s2comboBox.Visible = true;
                         s2comboBox.DroppedDown = true;
@@ -155,24 +155,24 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[3];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[3].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[3].field_len.ToString();
-                        instrFieldPanel.Tag = 3;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s2nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s2nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s2nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s2nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s3 second operand in ALU */
                 case 8: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[4].fix;
-                    fixedPanel.Tag = 4;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s3nr].fix;
+                    fixedPanel.Tag = proc.s3nr;
                     fixedPanel.Visible = true;
                     break;
                 case 9:
-                    if (i_sequence[rowSelection].fields[4].fix)
+                    if (i_sequence[rowSelection].fields[proc.s3nr].fix)
                     {
                         s3comboBox.Location = loc;
-                        s3comboBox.SelectedIndex = getField(sequence[rowSelection], 4);
+                        s3comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s3nr);
                         s3comboBox.SelectedItem = s3comboBox.Items[s3comboBox.SelectedIndex];
                         s3comboBox.Visible = true;
                         s3comboBox.DroppedDown = true;
@@ -180,24 +180,24 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[4];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[4].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[4].field_len.ToString();
-                        instrFieldPanel.Tag = 4;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s3nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s3nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s3nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s3nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s4 left side value */
                 case 10: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[5].fix;
-                    fixedPanel.Tag = 5;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s4nr].fix;
+                    fixedPanel.Tag = proc.s4nr;
                     fixedPanel.Visible = true;
                     break;
                 case 11:
-                    if (i_sequence[rowSelection].fields[5].fix)
+                    if (i_sequence[rowSelection].fields[proc.s4nr].fix)
                     {
                         s4comboBox.Location = loc;
-                        s4comboBox.SelectedIndex = getField(sequence[rowSelection], 5);
+                        s4comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s4nr);
                         s4comboBox.SelectedItem = s4comboBox.Items[s4comboBox.SelectedIndex];
                         s4comboBox.Visible = true;
                         s4comboBox.DroppedDown = true;
@@ -205,24 +205,24 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[5];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[5].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[5].field_len.ToString();
-                        instrFieldPanel.Tag = 5;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s4nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s4nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s4nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s4nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s5 0 Bus */
                 case 12: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[6].fix;
-                    fixedPanel.Tag = 6;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s5nr].fix;
+                    fixedPanel.Tag = proc.s5nr;
                     fixedPanel.Visible = true;
                     break;
                 case 13:
-                    if (i_sequence[rowSelection].fields[6].fix)
+                    if (i_sequence[rowSelection].fields[proc.s5nr].fix)
                     {
                         s5comboBox.Location = loc;
-                        s5comboBox.SelectedIndex = getField(sequence[rowSelection], 6);
+                        s5comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s5nr);
                         s5comboBox.SelectedItem = s5comboBox.Items[s5comboBox.SelectedIndex];
                         s5comboBox.Visible = true;
                         s5comboBox.DroppedDown = true;
@@ -230,24 +230,24 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[6];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[6].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[6].field_len.ToString();
-                        instrFieldPanel.Tag = 6;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s5nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s5nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s5nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s5nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s6 Memory action */
                 case 14: fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[7].fix;
-                    fixedPanel.Tag = 7;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.s6nr].fix;
+                    fixedPanel.Tag = proc.s6nr;
                     fixedPanel.Visible = true;
                     break;
                 case 15:
-                    if (i_sequence[rowSelection].fields[7].fix)
+                    if (i_sequence[rowSelection].fields[proc.s6nr].fix)
                     {
                         s6comboBox.Location = loc;
-                        s6comboBox.SelectedIndex = getField(sequence[rowSelection], 7);
+                        s6comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s6nr);
                         s6comboBox.SelectedItem = s6comboBox.Items[s6comboBox.SelectedIndex];
                         s6comboBox.Visible = true;
                         s6comboBox.DroppedDown = true;
@@ -255,17 +255,17 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[7];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[7].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[7].field_len.ToString();
-                        instrFieldPanel.Tag = 7;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.s6nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.s6nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.s6nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.s6nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 /* s6 write back */
                 case 16:
                     s6wbcomboBox.Location = loc;
-                    s6wbcomboBox.SelectedIndex = getField(sequence[rowSelection], 8);
+                    s6wbcomboBox.SelectedIndex = getField(sequence[rowSelection], proc.s6wbnr);
                     s6wbcomboBox.SelectedItem = s6wbcomboBox.Items[s6wbcomboBox.SelectedIndex];
                     s6wbcomboBox.Visible = true;
                     s6wbcomboBox.DroppedDown = true;
@@ -273,7 +273,7 @@ namespace SimProc11
                 /* s7 AR load control */
                 case 17:
                     s7comboBox.Location = loc;
-                    s7comboBox.SelectedIndex = getField(sequence[rowSelection], 9);
+                    s7comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s7nr);
                     s7comboBox.SelectedItem = s7comboBox.Items[s7comboBox.SelectedIndex];
                     s7comboBox.Visible = true;
                     s7comboBox.DroppedDown = true;
@@ -281,7 +281,7 @@ namespace SimProc11
                 /* s8 IR load control */
                 case 18:
                     s8comboBox.Location = loc;
-                    s8comboBox.SelectedIndex = getField(sequence[rowSelection], 10);
+                    s8comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s8nr);
                     s8comboBox.SelectedItem = s8comboBox.Items[s8comboBox.SelectedIndex];
                     s8comboBox.Visible = true;
                     s8comboBox.DroppedDown = true;
@@ -289,7 +289,7 @@ namespace SimProc11
                 /* s9 Latch CVNZ control */
                 case 19:
                     s9comboBox.Location = loc;
-                    s9comboBox.SelectedIndex = getField(sequence[rowSelection], 11);
+                    s9comboBox.SelectedIndex = getField(sequence[rowSelection], proc.s9nr);
                     s9comboBox.SelectedItem = s9comboBox.Items[s9comboBox.SelectedIndex];
                     s9comboBox.Visible = true;
                     s9comboBox.DroppedDown = true;
@@ -297,28 +297,28 @@ namespace SimProc11
                 case 20:
                     argPanel.Location = loc;
                     argLenUpDown.Maximum = 16;
-                    argLenUpDown.Value = i_sequence[rowSelection].fields[12].fix_value;
-                    argPanel.Tag = 12;
+                    argLenUpDown.Value = i_sequence[rowSelection].fields[proc.arg_nr].fix_value;
+                    argPanel.Tag = proc.arg_nr;
                     argPanel.Visible = true;
                     break;
                 case 21:
                     jmpComboBox.Location = loc;
-                    jmpComboBox.SelectedIndex = getField(sequence[rowSelection],13);
+                    jmpComboBox.SelectedIndex = getField(sequence[rowSelection], proc.jmp_nr);
                     jmpComboBox.SelectedItem = jmpComboBox.Items[jmpComboBox.SelectedIndex];
                     jmpComboBox.Visible = true;
                     jmpComboBox.DroppedDown = true;
                     break;
                 case 22:
                     fixedPanel.Location = loc;
-                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[14].fix;
-                    fixedPanel.Tag = 14;
+                    fixedCheckBox.Checked = i_sequence[rowSelection].fields[proc.cond_nr].fix;
+                    fixedPanel.Tag = proc.cond_nr;
                     fixedPanel.Visible = true;
                     break;
                 case 23:
-                    if (i_sequence[rowSelection].fields[14].fix)
+                    if (i_sequence[rowSelection].fields[proc.cond_nr].fix)
                     {
                         condComboBox.Location = loc;
-                        condComboBox.SelectedIndex = getField(sequence[rowSelection], 14);
+                        condComboBox.SelectedIndex = getField(sequence[rowSelection], proc.cond_nr);
                         condComboBox.SelectedItem = condComboBox.Items[condComboBox.SelectedIndex];
                         condComboBox.Visible = true;
                         condComboBox.DroppedDown = true;
@@ -326,16 +326,16 @@ namespace SimProc11
                     else
                     {
                         instrFieldPanel.Location = loc;
-                        fieldUpDown.Maximum = 16 - proc.sXlen[14];
-                        fieldUpDown.Value = i_sequence[rowSelection].fields[14].instr_pos;
-                        fieldLenLabel.Text = i_sequence[rowSelection].fields[14].field_len.ToString();
-                        instrFieldPanel.Tag = 14;
+                        fieldUpDown.Maximum = 16 - proc.sXlen[proc.cond_nr];
+                        fieldUpDown.Value = i_sequence[rowSelection].fields[proc.cond_nr].instr_pos;
+                        fieldLenLabel.Text = i_sequence[rowSelection].fields[proc.cond_nr].field_len.ToString();
+                        instrFieldPanel.Tag = proc.cond_nr;
                         instrFieldPanel.Visible = true;
                     }
                     break;
                 case 24:
                     addrComboBox.Location = loc;
-                    addrComboBox.SelectedIndex = getField(sequence[rowSelection], 15);
+                    addrComboBox.SelectedIndex = getField(sequence[rowSelection], proc.addr_nr);
                     addrComboBox.SelectedItem = addrComboBox.Items[addrComboBox.SelectedIndex];
                     addrComboBox.Visible = true;
                     addrComboBox.DroppedDown = true;
@@ -348,11 +348,11 @@ namespace SimProc11
             if (s4comboBox.Visible)
             {
                 int val = s4comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 5, 2, val);
-                i_sequence[rowSelection].fields[5].fix_value = s4comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s4nr, proc.s4s, val);
+                i_sequence[rowSelection].fields[proc.s4nr].fix_value = s4comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s4comboBox.SelectedItem;
                 s4comboBox.Visible = false;
-                dispAll(1, rowSelection,colSelection,5,sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s4nr,sequence[rowSelection]);
             }
         }
 
@@ -361,11 +361,11 @@ namespace SimProc11
             if (s7comboBox.Visible)
             {
                 int val = s7comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 9, 1, val);
-                i_sequence[rowSelection].fields[9].fix_value = s7comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s7nr, proc.s7s, val);
+                i_sequence[rowSelection].fields[proc.s7nr].fix_value = s7comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s7comboBox.SelectedItem;
                 s7comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 9,sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s7nr,sequence[rowSelection]);
             }
         }
 
@@ -374,11 +374,11 @@ namespace SimProc11
             if (s1comboBox.Visible)
             {
                 int val = s1comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 1, 3, val);
-                i_sequence[rowSelection].fields[1].fix_value = s1comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s1nr, proc.s1s, val);
+                i_sequence[rowSelection].fields[proc.s1nr].fix_value = s1comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s1comboBox.SelectedItem;
                 s1comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 1, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s1nr, sequence[rowSelection]);
             }
         }
 
@@ -387,11 +387,11 @@ namespace SimProc11
             if (s1wbcomboBox.Visible)
             {
                 int val = s1wbcomboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 2, 1, val);
-                i_sequence[rowSelection].fields[2].fix_value = s1wbcomboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s1wbnr, proc.s1wbs, val);
+                i_sequence[rowSelection].fields[proc.s1wbnr].fix_value = s1wbcomboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s1wbcomboBox.SelectedItem;
                 s1wbcomboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 2, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s1wbnr, sequence[rowSelection]);
             }
         }
 
@@ -400,11 +400,11 @@ namespace SimProc11
             if (s2comboBox.Visible)
             {
                 int val = s2comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 3, 5, val);
-                i_sequence[rowSelection].fields[3].fix_value = s2comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s2nr, proc.s2s, val);
+                i_sequence[rowSelection].fields[proc.s2nr].fix_value = s2comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s2comboBox.SelectedItem;
                 s2comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 3, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s2nr, sequence[rowSelection]);
             }
         }
 
@@ -413,11 +413,11 @@ namespace SimProc11
             if (s3comboBox.Visible)
             {
                 int val = s3comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 4, 2, val);
-                i_sequence[rowSelection].fields[4].fix_value = s3comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s3nr, proc.s3s, val);
+                i_sequence[rowSelection].fields[proc.s3nr].fix_value = s3comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s3comboBox.SelectedItem;
                 s3comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 4, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s3nr, sequence[rowSelection]);
             }
         }
 
@@ -426,11 +426,11 @@ namespace SimProc11
             if (s5comboBox.Visible)
             {
                 int val = s5comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 6, 2, val);
-                i_sequence[rowSelection].fields[6].fix_value = s5comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s5nr, proc.s5s, val);
+                i_sequence[rowSelection].fields[proc.s5nr].fix_value = s5comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s5comboBox.SelectedItem;
                 s5comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 6, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s5nr, sequence[rowSelection]);
             }
         }
 
@@ -439,11 +439,11 @@ namespace SimProc11
             if (s6comboBox.Visible)
             {
                 int val = s6comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 7, 1, val);
-                i_sequence[rowSelection].fields[7].fix_value = s6comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s6nr, proc.s6s, val);
+                i_sequence[rowSelection].fields[proc.s6nr].fix_value = s6comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s6comboBox.SelectedItem;
                 s6comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 7, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s6nr, sequence[rowSelection]);
             }
         }
 
@@ -452,11 +452,11 @@ namespace SimProc11
             if (s6wbcomboBox.Visible)
             {
                 int val = s6wbcomboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 8, 1, val);
-                i_sequence[rowSelection].fields[8].fix_value = s6wbcomboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s6wbnr, proc.s6wbs, val);
+                i_sequence[rowSelection].fields[proc.s6wbnr].fix_value = s6wbcomboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s6wbcomboBox.SelectedItem;
                 s6wbcomboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 8, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s6wbnr, sequence[rowSelection]);
             }
         }
 
@@ -465,11 +465,11 @@ namespace SimProc11
             if (s8comboBox.Visible)
             {
                 int val = s8comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 10, 1, val);
-                i_sequence[rowSelection].fields[10].fix_value = s8comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s8nr, proc.s8s, val);
+                i_sequence[rowSelection].fields[proc.s8nr].fix_value = s8comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s8comboBox.SelectedItem;
                 s8comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 10, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s8nr, sequence[rowSelection]);
             }
         }
 
@@ -478,11 +478,11 @@ namespace SimProc11
             if (s9comboBox.Visible)
             {
                 int val = s9comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection],11, 1, val);
-                i_sequence[rowSelection].fields[11].fix_value = s9comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s9nr, proc.s9s, val);
+                i_sequence[rowSelection].fields[proc.s9nr].fix_value = s9comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s9comboBox.SelectedItem;
                 s9comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 11, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s9nr, sequence[rowSelection]);
             }
         }
 
@@ -496,11 +496,11 @@ namespace SimProc11
             if (s0comboBox.Visible)
             {
                 int val = s0comboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 0, 3, val);
-                i_sequence[rowSelection].fields[0].fix_value = s0comboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.s0nr, proc.s0s, val);
+                i_sequence[rowSelection].fields[proc.s0nr].fix_value = s0comboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = s0comboBox.SelectedItem;
                 s0comboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 0, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.s0nr, sequence[rowSelection]);
             }
         }
 
@@ -715,11 +715,11 @@ namespace SimProc11
             if (jmpComboBox.Visible)
             {
                 int val = jmpComboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection],13, 2, val);
-                i_sequence[rowSelection].fields[13].fix_value = jmpComboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.jmp_nr, proc.jmp_s, val);
+                i_sequence[rowSelection].fields[proc.jmp_nr].fix_value = jmpComboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = jmpComboBox.SelectedItem;
                 jmpComboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 13, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.jmp_nr, sequence[rowSelection]);
             }
         }
 
@@ -728,11 +728,11 @@ namespace SimProc11
             if (condComboBox.Visible)
             {
                 int val = condComboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection], 14, 3, val);
-                i_sequence[rowSelection].fields[14].fix_value = condComboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.cond_nr, proc.cond_s, val);
+                i_sequence[rowSelection].fields[proc.cond_nr].fix_value = condComboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = condComboBox.SelectedItem;
                 condComboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 14, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.cond_nr, sequence[rowSelection]);
             }
         }
 
@@ -741,11 +741,11 @@ namespace SimProc11
             if (addrComboBox.Visible)
             {
                 int val = addrComboBox.SelectedIndex;
-                sequence[rowSelection] = setField(sequence[rowSelection],15, 4, val);
-                i_sequence[rowSelection].fields[15].fix_value = addrComboBox.SelectedIndex;
+                sequence[rowSelection] = setField(sequence[rowSelection], proc.addr_nr, proc.addr_s, val);
+                i_sequence[rowSelection].fields[proc.addr_nr].fix_value = addrComboBox.SelectedIndex;
                 seqDataGrid.Rows[rowSelection].Cells[colSelection].Value = addrComboBox.SelectedItem;
                 addrComboBox.Visible = false;
-                dispAll(1, rowSelection, colSelection, 15, sequence[rowSelection]);
+                dispAll(1, rowSelection, colSelection, proc.addr_nr, sequence[rowSelection]);
             }
         }
 
@@ -783,22 +783,22 @@ namespace SimProc11
                         int field_nr = -1;
                         switch(field_name)
                         {
-                            case "s0": field_nr = 0;break;
-                            case "s1": field_nr = 1;break;
-                            case "s1wb": field_nr = 2;break;
-                            case "s2": field_nr = 3 ;break;
-                            case "s3": field_nr = 4 ; break;
-                            case "s4": field_nr = 5 ; break;
-                            case "s5": field_nr = 6 ; break;
-                            case "s6": field_nr = 7 ; break;
-                            case "s6wb": field_nr = 8 ; break;
-                            case "s7": field_nr = 9 ; break;
-                            case "s8": field_nr = 10 ; break;
-                            case "s9": field_nr = 11 ; break;
-                            case "arg": field_nr = 12 ; break;
-                            case "jmp": field_nr = 13 ; break;
-                            case "cond": field_nr = 14 ; break;
-                            case "addr": field_nr = 15 ; break;
+                            case "s0": field_nr = proc.s0nr;break;
+                            case "s1": field_nr = proc.s1nr;break;
+                            case "s1wb": field_nr = proc.s1wbnr;break;
+                            case "s2": field_nr = proc.s2nr ;break;
+                            case "s3": field_nr = proc.s3nr ; break;
+                            case "s4": field_nr = proc.s4nr ; break;
+                            case "s5": field_nr = proc.s5nr ; break;
+                            case "s6": field_nr = proc.s6nr ; break;
+                            case "s6wb": field_nr = proc.s6wbnr ; break;
+                            case "s7": field_nr = proc.s7nr ; break;
+                            case "s8": field_nr = proc.s8nr ; break;
+                            case "s9": field_nr = proc.s9nr ; break;
+                            case "arg": field_nr = proc.arg_nr ; break;
+                            case "jmp": field_nr = proc.jmp_nr ; break;
+                            case "cond": field_nr = proc.cond_nr ; break;
+                            case "addr": field_nr = proc.addr_nr ; break;
                             default: break;
                         }
                         /* incomplete field list ? */
