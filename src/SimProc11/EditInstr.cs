@@ -32,8 +32,7 @@ namespace SimProc11
         /* passes out instruction field value */
         private int getField(long instr, int nr)
         {
-            long H = instr >> proc.sXpos[nr] & proc.ones[proc.sXlen[nr]];
-            return (int)H;
+            return (int)(instr >> proc.sXpos[nr] & proc.ones[proc.sXlen[nr]]);
         }
         /* passes in instruction field value */
         private long setField(long instr, int nr, int len, int val)
@@ -69,7 +68,6 @@ namespace SimProc11
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             int i = seqDataGrid.Columns[e.ColumnIndex].Index;
             Point loc = new Point();   /* dropdown list location */
-            int height = seqDataGrid.Rows[e.RowIndex].Height;
             Rectangle rct = seqDataGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             rct.X += seqDataGrid.Left;
             rct.Y += seqDataGrid.Top;
@@ -939,7 +937,7 @@ namespace SimProc11
                 /* new microinstruction */
                 sequence.Add(0);
                 i_sequence.Add(null_instr.Clone());
-                int i = seqDataGrid.Rows.Add();
+                seqDataGrid.Rows.Add();
                 /* update all rows */
                 dispAll(-1, seqDataGrid.RowCount - 1, -1, -1, 0);
             }

@@ -324,8 +324,8 @@ namespace SimProc11
                     int rbc = rb % 16;
                     if ((rbc > 0) && (rbc < 16))
                     {
-                        ob = (int)((lb << rbc) | (lb >> (16 - rbc))) & 0xffff;
-                        carry = (int)((lb << rbc) & 0x10000) >> 16;
+                        ob = ((lb << rbc) | (lb >> (16 - rbc))) & 0xffff;
+                        carry = ((lb << rbc) & 0x10000) >> 16;
                     }
                     else if ((rbc == 0) && (rb != 0)) { ob = lb; carry = lb & 0x1; }
                     else if (rbc == 0) { ob = lb; carry = 0; }
@@ -335,8 +335,8 @@ namespace SimProc11
                     int rbcc = rb % 16;
                     if ((rbcc > 0) && (rbcc < 16))
                     {
-                        ob = (int)((lb >> rbcc) | (lb << (16 - rbcc))) & 0xffff;
-                        carry = (int)(((lb >> rbcc) | (lb << (16 - rbcc))) & 0x8000) >> 15;
+                        ob = ((lb >> rbcc) | (lb << (16 - rbcc))) & 0xffff;
+                        carry = (((lb >> rbcc) | (lb << (16 - rbcc))) & 0x8000) >> 15;
                     }
                     else if ((rbcc == 0) && (rb != 0)) { ob = lb; carry = (lb & 0x8000) >> 15; }
                     else if (rbcc == 0) { ob = lb; carry = 0; }
@@ -348,8 +348,8 @@ namespace SimProc11
                     int rbcx = rb % 17;
                     if ((rbcx > 0) && (rbcx < 17))
                     {
-                        ob = (int)((lb << rbcx) | (lb >> (17 - rbcx)) | ((globState.condCVNZ >> 3) << (rbcx - 1))) & 0xffff;
-                        carry = (int)(((lb << rbcx) | (lb >> (17 - rbcx)) | ((globState.condCVNZ >> 3) << (rbcx - 1))) & 0x10000) >> 16;
+                        ob = ((lb << rbcx) | (lb >> (17 - rbcx)) | ((globState.condCVNZ >> 3) << (rbcx - 1))) & 0xffff;
+                        carry = (((lb << rbcx) | (lb >> (17 - rbcx)) | ((globState.condCVNZ >> 3) << (rbcx - 1))) & 0x10000) >> 16;
                     }
                     else if ((rbcx == 0) && (rb != 0)) { ob = lb; carry = (globState.condCVNZ >> 3); }
                     else if (rbcx == 0) { ob = lb; carry = (globState.condCVNZ >> 3); }
@@ -359,8 +359,8 @@ namespace SimProc11
                     int rbccx = rb % 17;
                     if ((rbccx > 0) && (rbccx < 17))
                     {
-                        ob = (int)((lb >> rbccx) | (lb << (17 - rbccx)) | (((globState.condCVNZ >> 3) << 16) >> rbccx)) & 0xffff;
-                        carry = (int)(((lb >> rbccx) | (lb << (17 - rbccx)) | (((globState.condCVNZ >> 3) << 16) >> rbccx)) & 0x10000) >> 16;
+                        ob = ((lb >> rbccx) | (lb << (17 - rbccx)) | (((globState.condCVNZ >> 3) << 16) >> rbccx)) & 0xffff;
+                        carry = (((lb >> rbccx) | (lb << (17 - rbccx)) | (((globState.condCVNZ >> 3) << 16) >> rbccx)) & 0x10000) >> 16;
                     }
                     else if ((rbccx == 0) && (rb != 0)) { ob = lb; carry = (globState.condCVNZ >> 3); }
                     else if (rbccx == 0) { ob = lb; carry = (globState.condCVNZ >> 3); }

@@ -302,7 +302,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s0comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s0comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -317,7 +317,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s1comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s1comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -337,7 +337,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s2comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s2comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -352,7 +352,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s3comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s3comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -367,7 +367,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s4comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s4comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -382,7 +382,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s5comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s5comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -397,7 +397,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s6comboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = s6comboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {
@@ -442,7 +442,7 @@ namespace SimProc11
                     if (i_instruction.fields[j].fix)
                     {
                         instrDataGrid.Rows[row].Cells[fieldPos[j]].Value = "X";
-                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = condComboBox.Items[(int)i_instruction.fields[j].fix_value];
+                        instrDataGrid.Rows[row].Cells[fieldPos[j] + 1].Value = condComboBox.Items[i_instruction.fields[j].fix_value];
                     }
                     else
                     {

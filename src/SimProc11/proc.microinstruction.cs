@@ -22,15 +22,13 @@ namespace SimProc11
 
         private int getField(long instr, int nr)
         {
-            long fld = (((instr >> (sXpos[nr])) & ones[sXlen[nr]]));
-            int no = (int)fld;
-            return no;
+            return (int)((instr >> sXpos[nr]) & ones[sXlen[nr]]);
         }
 
         private long setField(long instr, int nr, int len, int val)
         {
-            instr &= ~(ones[len] << (int)sXpos[nr]);
-            instr = ((long)val << (int)sXpos[nr]) | instr;
+            instr &= ~(ones[len] << sXpos[nr]);
+            instr = ((long)val << sXpos[nr]) | instr;
             return instr;
         }
 
@@ -331,7 +329,6 @@ namespace SimProc11
             int col = instrDataGrid.Columns[e.ColumnIndex].Index;
             Point pop_up_field_point;
             pop_up_field_point = new Point();
-            int ro = instrDataGrid.Rows[e.RowIndex].Height;
             Rectangle rec = instrDataGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             rec.X += instrDataGrid.Left;
             rec.Y += instrDataGrid.Top;

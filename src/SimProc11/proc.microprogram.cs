@@ -692,11 +692,9 @@ namespace SimProc11
 		{
 			// cell selection changed API
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-			int rindx = ramDataGrid.Rows[e.RowIndex].Index;
 			// calculate edit label screen position from cell 
 			Point newpos;
 			newpos = new Point();
-			int hValue = ramDataGrid.Rows[e.RowIndex].Height;
 			Rectangle selrect = ramDataGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 			selrect.X = ramDataGrid.Left + memPanel.Left + ramDataGrid.Width;
 			selrect.Y = selrect.Y + ramDataGrid.Top + memPanel.Top;
@@ -719,11 +717,9 @@ namespace SimProc11
         {
 			// cell selection changed API
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-			int rindx = regDataGrid.Rows[e.RowIndex].Index;
 			// calculate edit label screen position from cell 
 			Point newpos;
 			newpos = new Point();
-			int hValue = regDataGrid.Rows[e.RowIndex].Height;
 			Rectangle selrect = regDataGrid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 			selrect.X = regDataGrid.Left + regDataGrid.Width + procPanel.Left+regPanel.Left;
 			selrect.Y = selrect.Y + regDataGrid.Top + procPanel.Top + regPanel.Top;
@@ -767,7 +763,6 @@ namespace SimProc11
 						PadLeft(16, '0');
 
 				// BIg endian move to instruction and argument fields
-				bool old = true;
 				if (arg > 12)
 				{// >>4 argument and >>12 instruct 0xFFFF
 					instrVlabel.Text = "#" + irInstr.ToString("X1");
