@@ -8,7 +8,7 @@ using static SimProc11.Tests.EngineeringTests;
 
 namespace SimProc11.Tests
 {
-    // jobs 11-13: the modal and the interactive microprogram editor, the Decoder window
+    // the modal and the interactive microprogram editor, the Decoder window
     public class EditorTests
     {
         static readonly Action<proc.instruct> incR1 = i =>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SimProc11.Tests
 {
-    // jobs 2-6 and 10: set signals, edit machine data, RAM areas, step, undo, IR split
+    // set signals, edit machine data, RAM areas, step, undo, IR split
     public class EngineeringTests
     {
         internal static void Value(proc p, string open, decimal v, int row = -1)

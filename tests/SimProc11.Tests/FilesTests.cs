@@ -7,7 +7,7 @@ using static SimProc11.Tests.EngineeringTests;
 
 namespace SimProc11.Tests
 {
-    // jobs 7-9: microprogram file, state file, the pair of both; reset and clear
+    // microprogram file, state file, the pair of both; reset and clear
     public class FilesTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "simproc11-" + Guid.NewGuid().ToString("N"));
