@@ -629,7 +629,7 @@ namespace SimProc11
                 if (s5 == 0) adr = ob; else adr = 0;
                 globState.reg[s1] = adr;
             }
-            if (s4 == 2)
+            if (s4 == (int)fieldBoardSrc.IR)
             {
                 int instr = globState.ir;
                 if (arg == 0) adr = 0;
