@@ -437,6 +437,9 @@ public partial class proc : System.Windows.Forms.Form {
 		
 		ramDataGrid.Rows.Clear();
 		
+		if (	globState.areaList.Count == 0	)
+			return;
+		
 		ramAddr 		= globState.areaList[area].address;
 		ram				= new int[globState.areaList[area].length];
 		
@@ -547,7 +550,7 @@ public partial class proc : System.Windows.Forms.Form {
 				latchedCondDataGrid.Rows[0].Cells[1].Value	= ((globState.condCVNZ >> 2) & 1).ToString();
 				latchedCondDataGrid.Rows[0].Cells[2].Value	= ((globState.condCVNZ >> 1) & 1).ToString();
 				latchedCondDataGrid.Rows[0].Cells[3].Value	= (globState.condCVNZ & 1).ToString();
-				latchedCondDataGrid.Text   = Convert.ToString(globState.condCVNZ, 2).PadLeft(4, '0');
+				latchedCondLabel.Text   = Convert.ToString(globState.condCVNZ, 2).PadLeft(4, '0');
 			}
 			
 			if (	name == "new_cond"		) {

@@ -627,10 +627,12 @@ namespace SimProc11
 			this.DrawToBitmap(bitmap,
 			new Rectangle(0, 0, this.Width, this.Height));
 			Bitmap myBitmap = new Bitmap(bitmap);
+			bitmap.Dispose();
 
 			bitmap =
 			myBitmap.Clone(new Rectangle(C.Location.X + borderWidth, C.Location.Y +
 			titleHeight, C.Width, C.Height), myBitmap.PixelFormat);
+			myBitmap.Dispose();
 			C.BackgroundImage = bitmap;
 			C.Visible = true;
 

@@ -190,7 +190,7 @@ namespace SimProc11
 			b_instruction = setField(b_instruction, s3nr, s3s, num);
 			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
-			s4comboBox.Visible=false;
+			s3comboBox.Visible=false;
 			DisplayState();
         }
 
@@ -200,7 +200,7 @@ namespace SimProc11
 			b_instruction = setField(b_instruction, s3nr, s3s, num);
 			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
-			s4comboBox.Visible=false;
+			s3comboBox.Visible=false;
 			DisplayState();
 		}
 
@@ -210,7 +210,7 @@ namespace SimProc11
 			b_instruction = setField(b_instruction, s3nr, s3s,num);
 			i_instruction.fields[s3nr].fix_value = s3comboBox.SelectedIndex;
 			instrDataGrid.Rows[0].Cells[4].Value = s3comboBox.SelectedItem;
-			s4comboBox.Visible=false;
+			s3comboBox.Visible=false;
 			DisplayState();
 		}
 
